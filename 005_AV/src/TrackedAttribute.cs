@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Marker attribute with no data.
+/// </summary>
+public sealed class TrackedAttribute : Attribute
+{
+    public TrackedAttribute()
+    {
+    }
+}
