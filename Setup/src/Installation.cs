@@ -1,0 +1,24 @@
+using System;
+using System.IO;
+
+namespace Setup
+{
+    public static class Installation
+    {
+        /// <summary>The label's application data folder (created on first use).</summary>
+        public static string AppData
+        {
+            get
+            {
+                string folder = LabelSetup.Setting("AppData", Path.Combine(
+                    Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create),
+                    LabelSetup.LabelNameNoSpace));
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+
+        /// <summary>The folder the program's files are installed in.</summary>
+        public static string ProgramPath => AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+    }
+}
