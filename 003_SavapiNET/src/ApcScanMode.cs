@@ -1,0 +1,7 @@
+namespace SavapiNET
+{
+    internal enum ApcScanMode
+    {
+        ModeFull
+    }
+}

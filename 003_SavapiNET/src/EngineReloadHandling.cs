@@ -1,0 +1,7 @@
+namespace SavapiNET
+{
+    public enum EngineReloadHandling
+    {
+        Automatic
+    }
+}

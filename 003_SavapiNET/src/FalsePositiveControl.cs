@@ -1,0 +1,6 @@
+namespace SavapiNET
+{
+    public class FalsePositiveControl
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SavapiNET
+{
+    public enum LoggingLevel
+    {
+        Error
+    }
+}

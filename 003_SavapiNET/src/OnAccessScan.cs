@@ -1,0 +1,8 @@
+namespace SavapiNET
+{
+    public enum OnAccessScan
+    {
+        Disabled,
+        Enabled
+    }
+}

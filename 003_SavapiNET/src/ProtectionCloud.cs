@@ -1,0 +1,8 @@
+namespace SavapiNET
+{
+    public enum ProtectionCloud
+    {
+        Disabled,
+        Enabled
+    }
+}

@@ -1,0 +1,10 @@
+namespace SavapiNET
+{
+    public enum ReloadEvent
+    {
+        ReloadStarted,
+        SignalReloadDone,
+        ReleaseScannerForEngineReload,
+        ReinitializeScanner
+    }
+}

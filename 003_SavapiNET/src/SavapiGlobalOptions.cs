@@ -1,0 +1,6 @@
+namespace SavapiNET
+{
+    internal class SavapiGlobalOptions
+    {
+    }
+}
