@@ -1,0 +1,10 @@
+namespace SavapiNET
+{
+    public enum HeuristicDetectionLevels
+    {
+        None,
+        Cautious,
+        Medium,
+        Advanced
+    }
+}
