@@ -139,13 +139,13 @@ public sealed class ActivationForm : System.Windows.Forms.Form
 		ComponentFactory.Krypton.Toolkit.PaletteWrapLabel state2 = this.kryptonWrapLabel3.StateCommon;
 		ComponentFactory.Krypton.Toolkit.PaletteWrapLabel state3 = this.kryptonWrapLabel6.StateCommon;
 		ComponentFactory.Krypton.Toolkit.PaletteWrapLabel state4 = this.phoneLabel.StateCommon;
-		Color darkBlue = this.kryptonWrapLabelContact.StateCommon.TextColor = this.kryptonWrapLabel2.StateCommon.TextColor = ThemeColors.ckm;
+		Color darkBlue = this.kryptonWrapLabelContact.StateCommon.TextColor = this.kryptonWrapLabel2.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 		state4.TextColor = darkBlue;
 		state3.TextColor = darkBlue;
 		state2.TextColor = darkBlue;
 		state.TextColor = darkBlue;
 		this.kryptonWrapLabel7.StateCommon.TextColor = Color.White;
-		Color buttonTextColor = ThemeColors.ex.clj;
+		Color buttonTextColor = ThemeColors.PanelPalette.PanelBackground;
 		this.kryptonBtnClose.SetTextColor(buttonTextColor);
 		this.kryptonBtnRegister.SetTextColor(buttonTextColor);
 		this.uC_warningProduct.SetTextColor(Color.White);

@@ -94,17 +94,17 @@ public sealed partial class ActivationForm2 : Form
 
     private void ApplyThemeColors()
     {
-        kryptonWrapLabel1.StateCommon.TextColor = ThemeColors.ckr;
+        kryptonWrapLabel1.StateCommon.TextColor = ThemeColors.TealHighlight;
         var l_lbl_fix = this.kryptonWrapLabel7.StateCommon;
         var l_info_fix = this.kryptonWrapLabel9.StateCommon;
         var c_info_fix = this.kryptonWrapLabel5.StateCommon;
         var t_lbl_fix = this.kryptonWrapLabel8.StateCommon;
         var p_lbl_mess = this.kryptonWrapLabel6.StateCommon;
         var t_lbl = this.kryptonWrapLabel4.StateCommon;
-        kryptonWrapLabel3.StateCommon.TextColor = kryptonWrapLabel2.StateCommon.TextColor = ThemeColors.ckm;
+        kryptonWrapLabel3.StateCommon.TextColor = kryptonWrapLabel2.StateCommon.TextColor = ThemeColors.BackgroundWhite;
         // All labels except the buy link share one text colour.
-        t_lbl.TextColor = p_lbl_mess.TextColor = t_lbl_fix.TextColor = c_info_fix.TextColor = l_info_fix.TextColor = l_lbl_fix.TextColor = ThemeColors.ckm;
-        kryptonButton1.SetTextColor(ThemeColors.ckt);
+        t_lbl.TextColor = p_lbl_mess.TextColor = t_lbl_fix.TextColor = c_info_fix.TextColor = l_info_fix.TextColor = l_lbl_fix.TextColor = ThemeColors.BackgroundWhite;
+        kryptonButton1.SetTextColor(ThemeColors.PanelWhite);
     }
 
     private BaseForm GetParentForm()

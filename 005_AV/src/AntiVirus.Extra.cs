@@ -70,8 +70,8 @@ public sealed class ChoiceDialog : Form
     /// </summary>
     private void SetColors()
     {
-        this.lblMessage.StateCommon.TextColor = this.lblReason.StateCommon.TextColor = ThemeColors.White;
-        this.btnCancel.SetShortTextColor(ThemeColors.CancelButtonText);
+        this.lblMessage.StateCommon.TextColor = this.lblReason.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+        this.btnCancel.SetShortTextColor(ThemeColors.DarkSlate);
         this.btnContinue.SetTextColor(Color.White);
     }
 
@@ -458,11 +458,11 @@ public sealed class AboutDialog : Form
     {
         this.BackgroundImage = ImageResources.BitmapResource95();
 
-        this.lblTitle.ForeColor = this.lblCopyright.ForeColor = ThemeColors.White;
+        this.lblTitle.ForeColor = this.lblCopyright.ForeColor = ThemeColors.BackgroundWhite;
         this.lblTitleText.ForeColor =
-        this.lblText.ForeColor = ThemeColors.White;
+        this.lblText.ForeColor = ThemeColors.BackgroundWhite;
         this.lblLinkStart.ForeColor =
-        this.lblLinkEnd.ForeColor = ThemeColors.AboutLink;
+        this.lblLinkEnd.ForeColor = ThemeColors.AccentTeal;
     }
 
     private static string GetLegalCopyright()

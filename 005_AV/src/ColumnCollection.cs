@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using AV.ListView;
 
 
-[System.Reflection.DefaultMember("Item")]
 public sealed class ColumnCollection : CollectionBase
 {
     private ItemChangedHandler _ChangedEvent;
@@ -47,6 +46,10 @@ public sealed class ColumnCollection : CollectionBase
     public void SetOwner(GlacialList value)
     {
         _Parent = value;
+    }
+    public GLColumn this[int index]
+    {
+        get { return GetColumn(index); }
     }
     public GLColumn GetColumn(int index)
     {
@@ -107,6 +110,10 @@ public sealed class ColumnCollection : CollectionBase
         // fire the event handler that we added a column
         if (_ChangedEvent != null)
             _ChangedEvent(this, new ListViewCellEventArgs(ItemChangeKind.changeCollection, columnToAdd, null, null));
+    }
+    public GLColumn Add(string Name, int Width)
+    {
+        return CreateColumn(Name, Width);
     }
     public GLColumn CreateColumn(string Name, int Width)
     {

@@ -30,7 +30,7 @@ public sealed class ConfirmDialog2 : Form
 
     private void SetStyle()
     {
-        WarningLbl.ForeColor = ThemeColors.ckm;
+        WarningLbl.ForeColor = ThemeColors.BackgroundWhite;
     }
 
     /// <summary>

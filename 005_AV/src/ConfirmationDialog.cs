@@ -83,7 +83,7 @@ public sealed class ConfirmationDialog : Form
   /// </summary>
   private void UpdateColor()
   {
-    lblAlert.StateCommon.TextColor = ThemeColors.ToolStripGridCollapsedHighColor1;
+    lblAlert.StateCommon.TextColor = ThemeColors.DarkSlate;
     // Copies the label colour so the checkbox text always follows the theme colour set just above.
     chkNotAskAgain.StateCommon.ShortText.Color1 = lblAlert.StateCommon.TextColor;
   }

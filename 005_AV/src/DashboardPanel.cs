@@ -99,17 +99,17 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 
 	void FontSetting()
 	{
-		cleanedCountLabel.StateCommon.TextColor = ThemeColors.ckx;
-		scanModeButton.OverrideDefault.Back.Color1 = scanModeButton.OverrideDefault.Back.Color2 = scanModeButton.OverrideDefault.Border.Color1 = scanModeButton.OverrideDefault.Border.Color2 = scanModeButton.StateCommon.Back.Color1 = scanModeButton.StateCommon.Back.Color2 = scanModeButton.StateCommon.Border.Color1 = scanModeButton.StateCommon.Border.Color2 = scanModeButton.StateTracking.Back.Color1 = scanModeButton.StateTracking.Back.Color2 = scanModeButton.StateTracking.Border.Color1 = scanModeButton.StateTracking.Border.Color2 = ThemeColors.ckq;
+		cleanedCountLabel.StateCommon.TextColor = ThemeColors.GoldAccent;
+		scanModeButton.OverrideDefault.Back.Color1 = scanModeButton.OverrideDefault.Back.Color2 = scanModeButton.OverrideDefault.Border.Color1 = scanModeButton.OverrideDefault.Border.Color2 = scanModeButton.StateCommon.Back.Color1 = scanModeButton.StateCommon.Back.Color2 = scanModeButton.StateCommon.Border.Color1 = scanModeButton.StateCommon.Border.Color2 = scanModeButton.StateTracking.Back.Color1 = scanModeButton.StateTracking.Back.Color2 = scanModeButton.StateTracking.Border.Color1 = scanModeButton.StateTracking.Border.Color2 = ThemeColors.DarkSlate;
 		// The menu and item sizes are scaled by the form's DPI factor so the items keep their
 		// 120x22 proportion at any scale.
 		scanModeMenu.Size = new System.Drawing.Size((int)(AV.BaseForm.dpiScale * 120f), (int)(AV.BaseForm.dpiScale * 70f));
 		System.Drawing.Size itemSize = new System.Drawing.Size((int)(AV.BaseForm.dpiScale * 120f), (int)(AV.BaseForm.dpiScale * 22f));
 		customScanMenuItem.Size = fullScanMenuItem.Size = quickScanMenuItem.Size = itemSize;
-		trialEndLabel.StateCommon.TextColor = trialStateLabel.StateCommon.TextColor = ThemeColors.ckw;
-		realTimeCaptionLabel.StateCommon.TextColor = productLabel.StateCommon.TextColor = updateStateLabel.StateCommon.TextColor = protectionStateLabel.StateCommon.TextColor = cleanedCaptionLabel.StateCommon.TextColor = updateDateCaptionLabel.StateCommon.TextColor = nextScanLabel.StateCommon.TextColor = lastScanLabel.StateCommon.TextColor = ThemeColors.ckm;
-		scanButton.SetCheckedTextColor(ThemeColors.ckn);
-		scanButton.SetNormalTextColor(ThemeColors.ckn);
+		trialEndLabel.StateCommon.TextColor = trialStateLabel.StateCommon.TextColor = ThemeColors.WhiteGrid;
+		realTimeCaptionLabel.StateCommon.TextColor = productLabel.StateCommon.TextColor = updateStateLabel.StateCommon.TextColor = protectionStateLabel.StateCommon.TextColor = cleanedCaptionLabel.StateCommon.TextColor = updateDateCaptionLabel.StateCommon.TextColor = nextScanLabel.StateCommon.TextColor = lastScanLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+		scanButton.SetCheckedTextColor(ThemeColors.AccentTeal);
+		scanButton.SetNormalTextColor(ThemeColors.AccentTeal);
 		scanButton.SetDisabledTextColor(Color.FromArgb(80, 112, 112, 112));
 	}
 
@@ -225,9 +225,9 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 			protectionButton.SetCheckedImage(ImageResources.BitmapResource26());
 			protectionButton.SetHoverImage(ImageResources.BitmapResource25());
 			protectionStateLabel.Text = StringResources.LocalizedText159();
-			protectionStateLabel.StateCommon.TextColor = ThemeColors.ckm;
+			protectionStateLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 			protectionImage.Image = ImageResources.BitmapResource49();
-			realTimeToggleLink.StateCommon.TextColor = ThemeColors.ckp;
+			realTimeToggleLink.StateCommon.TextColor = ThemeColors.ButtonWhite;
 			return;
 		}
 		protectionButton.Image = ImageResources.BitmapResource21();
@@ -235,9 +235,9 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 		protectionButton.SetCheckedImage(ImageResources.BitmapResource23());
 		protectionButton.SetHoverImage(ImageResources.BitmapResource22());
 		protectionStateLabel.Text = StringResources.LocalizedText455();
-		protectionStateLabel.StateCommon.TextColor = ThemeColors.ckm;
+		protectionStateLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 		protectionImage.Image = ImageResources.BitmapResource51();
-		realTimeToggleLink.StateCommon.TextColor = ThemeColors.cko;
+		realTimeToggleLink.StateCommon.TextColor = ThemeColors.AccentTealBorder;
 	}
 
 	public void SyncApState()
@@ -287,7 +287,7 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 			updateButton.SetCheckedImage(ImageResources.BitmapResource30());
 			updateButton.SetHoverImage(ImageResources.BitmapResource29());
 			updateStateLabel.Text = StringResources.LocalizedText445();
-			updateStateLabel.StateCommon.TextColor = ThemeColors.ckm;
+			updateStateLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 			return;
 		}
 		if (Global.UpdateResult == SavapiNET.UpdateResult.Failed)
@@ -297,7 +297,7 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 			updateButton.SetCheckedImage(ImageResources.BitmapResource30());
 			updateButton.SetHoverImage(ImageResources.BitmapResource29());
 			updateStateLabel.Text = StringResources.LocalizedText151();
-			updateStateLabel.StateCommon.TextColor = ThemeColors.ckm;
+			updateStateLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 			return;
 		}
 		if (Global.UpdateResult == SavapiNET.UpdateResult.Success || Global.UpdateResult == SavapiNET.UpdateResult.UpToDate)
@@ -307,7 +307,7 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 			updateButton.SetCheckedImage(ImageResources.BitmapResource32());
 			updateButton.SetHoverImage(ImageResources.BitmapResource31());
 			updateStateLabel.Text = StringResources.LocalizedText160();
-			updateStateLabel.StateCommon.TextColor = ThemeColors.ckm;
+			updateStateLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 		}
 	}
 

@@ -98,8 +98,8 @@ public sealed partial class ExclusionsPanel : UserControl {
     }
 
     private void SetForeColorUserControl() {
-        kwlblDescriptionLine1.StateCommon.TextColor = ThemeColors.AccentText;
-        kwlblTitle.StateCommon.TextColor = kwlblTitle1.StateCommon.TextColor = ThemeColors.NormalText;
+        kwlblDescriptionLine1.StateCommon.TextColor = ThemeColors.AccentTeal;
+        kwlblTitle.StateCommon.TextColor = kwlblTitle1.StateCommon.TextColor = ThemeColors.DarkSlate;
     }
     #endregion
 

@@ -85,7 +85,7 @@ public sealed class ExpiryNoticeForm : Form
 
     private void ApplyTheme()
     {
-        resultLabel.StateCommon.TextColor = ThemeColors.ckr;
+        resultLabel.StateCommon.TextColor = ThemeColors.TealHighlight;
     }
 
     private string FormatDate(DateTime dt)

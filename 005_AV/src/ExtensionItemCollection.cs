@@ -181,6 +181,11 @@ public sealed class ExtensionItemCollection : Collection<GLItem>
         }
     }
 
+    public GLItem Add(string text)
+    {
+        return AddItemWithText(text);
+    }
+
     /// <summary>
     /// Creates a new item wtih provided text</summary>
     public GLItem AddItemWithText(string text)
@@ -254,6 +259,16 @@ public sealed class ExtensionItemCollection : Collection<GLItem>
             _listItemChanged(this, new ListViewCellEventArgs(
                 ItemChangeKind.DataChanged, null, null, null));
         }
+    }
+
+    public void Remove(List<GLItem> items)
+    {
+        RemoveItems(items);
+    }
+
+    public void RemoveRange(List<GLItem> items)
+    {
+        RemoveItems(items);
     }
 
     /// <summary>

@@ -65,7 +65,7 @@ public sealed class ExtensionsForm : Form
 
     private void CalculateColors()
     {
-        kryptonWrapLabel1.StateCommon.TextColor = kbMaxSize.StateCommon.TextColor = kbInfo.StateCommon.TextColor = ThemeColors.DialogChapter;
+        kryptonWrapLabel1.StateCommon.TextColor = kbMaxSize.StateCommon.TextColor = kbInfo.StateCommon.TextColor = ThemeColors.AccentTeal;
 
     }
 
@@ -235,7 +235,7 @@ public sealed class ExtensionsForm : Form
         lv.ItemChangedEvent += new ItemChangedHandler(lv_ItemChangedEvent);
         lv.SelectedIndexChanged += (o, e) =>
         {
-            kbRemove.Enabled = lv.SelectedItems.Count > 0 || e.GetItemIndex() != -1;
+            kbRemove.Enabled = lv.SelectedItems.Count > 0 || e.GetFirstValue() != -1;
         };
 
         Controls.Add(lv);

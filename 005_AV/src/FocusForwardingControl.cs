@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// Never keeps keyboard focus: any focus it gets is handed straight to the container. Setters write
 /// only when the value differs, so unchanged values cause no layout or repaint work.
 /// </summary>
-internal sealed class FocusForwardingControl : eo
+internal sealed class FocusForwardingControl : ControlBase
 {
 	public FocusForwardingControl()
 	{
@@ -80,25 +80,25 @@ internal sealed class FocusForwardingControl : eo
 
 	public void SetInnerX(int value)
 	{
-		if (this.ciz() != value)
+		if (this.btz() != value)
 		{
-			this.cja(value);
+			this.bua(value);
 		}
 	}
 
 	public void SetInnerY(int value)
 	{
-		if (this.cix() != value)
+		if (this.btx() != value)
 		{
-			this.ciy(value);
+			this.bty(value);
 		}
 	}
 
 	public void SetInnerSize(int value)
 	{
-		if (this.cjd() != value)
+		if (this.bud() != value)
 		{
-			this.cje(value);
+			this.bue(value);
 		}
 	}
 }

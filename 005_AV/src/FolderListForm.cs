@@ -129,7 +129,7 @@ public sealed class FolderListForm : Form {
         // Width, offsets and heights are multiplied by dpiScale because this control is built in
         // code and does not go through the form's DPI autoscaling.
         folderList.Columns.Add(string.Empty, (int) (360f * BaseForm.dpiScale));
-        folderList.Columns.GetAt(0).CheckBoxes = true;
+        folderList.Columns.GetColumn(0).CheckBoxes = true;
         folderList.AllowColumnResize = true;
         folderList.AllowMultiselect = true;
         folderList.AlternateBackground = Color.FromArgb(224, 224, 224);

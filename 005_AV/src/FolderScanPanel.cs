@@ -124,14 +124,14 @@ public sealed class FolderScanPanel : UserControl {
     }
 
     private void ApplyThemeColors() {
-        titleLabel.StateCommon.TextColor = ThemeColors.ckn;
+        titleLabel.StateCommon.TextColor = ThemeColors.AccentTeal;
         var stateCommon = statusLabel.StateCommon;
         var stateCommon2 = secondStatusLabel.StateCommon;
         var stateCommon3 = noticeLabel.StateCommon;
         var stateCommon4 = firstDescriptionLabel.StateCommon;
         var stateCommon5 = secondDescriptionLabel.StateCommon;
         var stateCommon6 = folderListCaption.StateCommon;
-        var textColor = settingsLink.StateCommon.TextColor = footerLink.StateCommon.TextColor = ThemeColors.ckm;
+        var textColor = settingsLink.StateCommon.TextColor = footerLink.StateCommon.TextColor = ThemeColors.BackgroundWhite;
         stateCommon6.TextColor = textColor;
         var textColor2 = stateCommon5.TextColor = textColor;
         var textColor3 = stateCommon4.TextColor = textColor2;
@@ -209,7 +209,7 @@ public sealed class FolderScanPanel : UserControl {
             if (!ContainsFolder(folderDialog.SelectedPath)) {
                 GLItem gLItem = new GLItem(folderDialog.SelectedPath);
                 gLItem.Tag = folderDialog.SelectedPath;
-                folderList.Items.che(gLItem);
+                folderList.Items.AppendItem(gLItem);
                 SaveFolderList();
                 RefreshFolderList();
             }
@@ -253,7 +253,7 @@ public sealed class FolderScanPanel : UserControl {
             // Remembers the folder of the chosen file, not the file itself, so the next dialog
             // opens there.
             SettingsAccessor.WritePrimarySetting(Path.GetDirectoryName(fileDialog.FileName));
-            folderList.Items.chd(fileDialog.FileName);
+            folderList.Items.AddItemWithText(fileDialog.FileName);
         }
     }
 
@@ -307,7 +307,7 @@ public sealed class FolderScanPanel : UserControl {
     private void LoadFolderList() {
         if (File.Exists(Helper.Helper.ScanFolderListFile)) {
             folderList.BeginUpdate();
-            folderList.Items.cgu();
+            folderList.Items.ClearAll();
             using (TextReader textReader = new StreamReader(Helper.Helper.ScanFolderListFile)) {
                 string text;
                 while ((text = textReader.ReadLine()) != null) {
@@ -321,21 +321,21 @@ public sealed class FolderScanPanel : UserControl {
                         // Folders that no longer exist are skipped silently. They stay in the file
                         // until the next save rewrites it.
                         if (Directory.Exists(text2)) {
-                            gLItem.SubItems.nv(text2);
+                            gLItem.SubItems.CreateSubItemWithText(text2);
                             GlacialListExtensions.SetChecked(gLItem, Convert.ToBoolean(text.Substring(text.IndexOf('*') + 1)));
                             gLItem.Tag = text2;
                         } else {
                             flag = false;
                         }
                     } else if (Directory.Exists(text)) {
-                        gLItem.SubItems.nv(text);
+                        gLItem.SubItems.CreateSubItemWithText(text);
                         GlacialListExtensions.SetChecked(gLItem, true);
                         gLItem.Tag = text;
                     } else {
                         flag = false;
                     }
                     if (flag) {
-                        folderList.Items.che(gLItem);
+                        folderList.Items.AppendItem(gLItem);
                     }
                 }
             }
@@ -379,10 +379,10 @@ public sealed class FolderScanPanel : UserControl {
     private void InitializeFolderList() {
         folderList = new GlacialList();
         // A single column, scaled by DPI: 764 at a scale of 1.25 gives 955 pixels.
-        folderList.Columns.act(string.Empty, (int)(764f * BaseForm.dpiScale));
+        folderList.Columns.CreateColumn(string.Empty, (int)(764f * BaseForm.dpiScale));
         // Checkboxes on column 0 carry each folder's checked state. Save and load persist that
         // state, and Remove acts on it.
-        folderList.Columns.acn(0).CheckBoxes = true;
+        folderList.Columns.GetColumn(0).CheckBoxes = true;
         folderList.AllowColumnResize = true;
         folderList.AllowMultiselect = false;
         folderList.AlternateBackground = Color.FromArgb(224, 224, 224);
@@ -674,7 +674,7 @@ public sealed class FolderScanPanel : UserControl {
         button.AddBtnClickHandler(delegate {
             if (GlacialListExtensions.CountChecked(folderList) != 0) {
                 foreach (GLItem item in GlacialListExtensions.GetCheckedItems(folderList)) {
-                    folderList.Items.chj(item);
+                    folderList.Items.DeleteItem(item);
                 }
                 SaveFolderList();
                 RefreshFolderList();

@@ -42,7 +42,7 @@ public sealed class HistoryCleanupForm : Form
 
         // Runs after the designer code, so the theme colour replaces the White set in
         // InitializeComponent.
-        keepForeverLabel.StateCommon.TextColor = limitDaysLabel.StateCommon.TextColor = daysLabel.StateCommon.TextColor = descriptionLabel.StateCommon.TextColor = ThemeColors.ckm;
+        keepForeverLabel.StateCommon.TextColor = limitDaysLabel.StateCommon.TextColor = daysLabel.StateCommon.TextColor = descriptionLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
     }
 
     public HistoryCleanupForm()

@@ -52,18 +52,18 @@ public sealed class HomeScreen : System.Windows.Forms.UserControl
 
 	private void ApplyThemeColors()
 	{
-		this.TitleLabel.StateCommon.TextColor = ThemeColors.Accent;
-		this.HistoryLink.StateCommon.TextColor = ThemeColors.Accent;
-		this.SecureLink.StateCommon.TextColor = ThemeColors.Accent;
-		this.ExplorerLink.StateCommon.TextColor = ThemeColors.Accent;
-		this.SubtitleLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.HistoryTitleLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.HistoryDescriptionLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.SecureTitleLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.SecureDescriptionLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.ExplorerTitleLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.ExplorerDescriptionLabel.StateCommon.TextColor = ThemeColors.Foreground;
-		this.ContactLink.StateCommon.TextColor = ThemeColors.Foreground;
+		this.TitleLabel.StateCommon.TextColor = ThemeColors.AccentTeal;
+		this.HistoryLink.StateCommon.TextColor = ThemeColors.AccentTeal;
+		this.SecureLink.StateCommon.TextColor = ThemeColors.AccentTeal;
+		this.ExplorerLink.StateCommon.TextColor = ThemeColors.AccentTeal;
+		this.SubtitleLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.HistoryTitleLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.HistoryDescriptionLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.SecureTitleLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.SecureDescriptionLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.ExplorerTitleLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.ExplorerDescriptionLabel.StateCommon.TextColor = ThemeColors.BlackText;
+		this.ContactLink.StateCommon.TextColor = ThemeColors.BlackText;
 	}
 
 	private BaseForm GetParentForm()

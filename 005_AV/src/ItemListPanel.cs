@@ -92,13 +92,13 @@ public sealed class ItemListPanel : UserControl
     /// </summary>
     private void Localization()
     {
-        titleLabel.StateCommon.TextColor = ThemeColors.Red;
+        titleLabel.StateCommon.TextColor = ThemeColors.AccentTeal;
         headerLabel.StateCommon.TextColor =
         message1Label.StateCommon.TextColor =
         message2Label.StateCommon.TextColor =
         message3Label.StateCommon.TextColor =
         progressLabel.StateCommon.TextColor =
-        helpLabel.StateCommon.TextColor = ThemeColors.White;
+        helpLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
     }
 
     public void StartProcessing()

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
-using AppShell.ListView;
+using AV.ListView;
 
     /// <summary>
-    /// Combo box used as an in-place editor for one GlacialList cell. BindItem attaches it to a
-    /// cell, and CommitText writes the edited text back to that cell.
+    /// Combo box used as an in-place editor for one GlacialList cell. BeginEdit attaches it to a
+    /// cell, and EndEdit writes the edited text back to that cell.
     /// </summary>
-    internal sealed class ListComboEditor : ComboBox, IListItemEditor
+    internal sealed class ListComboEditor : ComboBox, EditingControl
     {
         private System.ComponentModel.Container components;
         protected GLItem listItem;
@@ -33,43 +33,43 @@ using AppShell.ListView;
         }
 
 
-        #region IListItemEditor Members
+        #region EditingControl Members
         [System.Runtime.CompilerServices.SpecialName]
-        public GLItem GetListItem()
+        public GLItem GetEditedItem()
         {
             return listItem;
         }
         [System.Runtime.CompilerServices.SpecialName]
-        public void SetListItem( GLItem value )
+        public void SetEditedItem( GLItem value )
         {
             listItem = value;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public GLSubItem GetListSubItem()
+        public GLSubItem GetEditedSubItem()
         {
             return listSubItem;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public void SetListSubItem( GLSubItem value )
+        public void SetEditedSubItem( GLSubItem value )
         {
             listSubItem = value;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public GlacialList GetOwningList()
+        public GlacialList GetOwnerList()
         {
             return owningList;
         }
 
         [System.Runtime.CompilerServices.SpecialName]
-        public void SetOwningList( GlacialList value )
+        public void SetOwnerList( GlacialList value )
         {
             owningList = value;
         }
 
-        public string GetText()
+        public string GetEditorText()
         {
             return this.Text;
         }
@@ -79,7 +79,7 @@ using AppShell.ListView;
         /// instance twice lists duplicates. A null subItem throws here. The method always returns
         /// true.
         /// </summary>
-        public bool BindItem( GLItem parentItem, GLSubItem subItem, GlacialList parentList )
+        public bool BeginEdit( GLItem parentItem, GLSubItem subItem, GlacialList parentList )
         {
             listItem = parentItem;
             listSubItem = subItem;
@@ -91,9 +91,9 @@ using AppShell.ListView;
             return true;
         }
         /// <summary>
-        /// Requires BindItem first; otherwise listSubItem is null and this throws.
+        /// Requires BeginEdit first; otherwise listSubItem is null and this throws.
         /// </summary>
-        public void CommitText()
+        public void EndEdit()
         {
             listSubItem.Text = this.Text;
         }

@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using AV.ListView;
 
 /// <summary>
-/// In-place date editor for a single list cell. BindItem loads a cell's text into the picker and
-/// CommitText writes the picker's text back.
+/// In-place date editor for a single list cell. BeginEdit loads a cell's text into the picker and
+/// EndEdit writes the picker's text back.
 /// </summary>
-internal sealed class ListDatePicker : DateTimePicker, el
+internal sealed class ListDatePicker : DateTimePicker, EditingControl
 {
     protected GLItem currentItem;
 
@@ -38,42 +38,42 @@ internal sealed class ListDatePicker : DateTimePicker, el
     }
 
     [SpecialName]
-    public GLItem GetListItem()
+    public GLItem GetEditedItem()
     {
         return currentItem;
     }
 
     [SpecialName]
-    public void SetListItem(GLItem value)
+    public void SetEditedItem(GLItem value)
     {
         currentItem = value;
     }
 
     [SpecialName]
-    public GLSubItem GetListSubItem()
+    public GLSubItem GetEditedSubItem()
     {
         return currentSubItem;
     }
 
     [SpecialName]
-    public void SetListSubItem(GLSubItem value)
+    public void SetEditedSubItem(GLSubItem value)
     {
         currentSubItem = value;
     }
 
     [SpecialName]
-    public GlacialList GetList()
+    public GlacialList GetOwnerList()
     {
         return parentList;
     }
 
     [SpecialName]
-    public void SetList(GlacialList value)
+    public void SetOwnerList(GlacialList value)
     {
         parentList = value;
     }
 
-    public string GetDisplayText()
+    public string GetEditorText()
     {
         return base.Text;
     }
@@ -82,7 +82,7 @@ internal sealed class ListDatePicker : DateTimePicker, el
     /// Always returns true. If the cell text cannot be parsed as a date, or subItem is null, the
     /// editor falls back to the current time.
     /// </summary>
-    public bool BindItem(GLItem item, GLSubItem subItem, GlacialList list)
+    public bool BeginEdit(GLItem item, GLSubItem subItem, GlacialList list)
     {
         // Long format is set before the text is assigned, so the shown value uses the long date
         // pattern.
@@ -102,10 +102,10 @@ internal sealed class ListDatePicker : DateTimePicker, el
     }
 
     /// <summary>
-    /// Requires a prior BindItem call. The cell receives the picker's formatted text, not a
+    /// Requires a prior BeginEdit call. The cell receives the picker's formatted text, not a
     /// DateTime value.
     /// </summary>
-    public void CommitText()
+    public void EndEdit()
     {
         currentSubItem.Text = base.Text;
     }

@@ -160,13 +160,13 @@ internal sealed class ListViewSorter
 		}
 		// A Key on both sub-items takes precedence over their text. Otherwise the text is
 		// compared, either ordinally via CompareTo or as numbers.
-		if (item1.SubItems.nt(this.GetSortColumn()).Key != null && item2.SubItems.nt(this.GetSortColumn()).Key != null)
+		if (item1.SubItems.GetSubItem(this.GetSortColumn()).Key != null && item2.SubItems.GetSubItem(this.GetSortColumn()).Key != null)
 		{
 			if (!flag)
 			{
-				return item1.SubItems.nt(this.GetSortColumn()).Key.CompareTo(item2.SubItems.nt(this.GetSortColumn()).Key) > 0;
+				return item1.SubItems.GetSubItem(this.GetSortColumn()).Key.CompareTo(item2.SubItems.GetSubItem(this.GetSortColumn()).Key) > 0;
 			}
-			return item1.SubItems.nt(this.GetSortColumn()).Key.CompareTo(item2.SubItems.nt(this.GetSortColumn()).Key) < 0;
+			return item1.SubItems.GetSubItem(this.GetSortColumn()).Key.CompareTo(item2.SubItems.GetSubItem(this.GetSortColumn()).Key) < 0;
 		}
 		else
 		{
@@ -174,9 +174,9 @@ internal sealed class ListViewSorter
 			{
 				if (!flag)
 				{
-					return item1.SubItems.nt(this.GetSortColumn()).Text.CompareTo(item2.SubItems.nt(this.GetSortColumn()).Text) > 0;
+					return item1.SubItems.GetSubItem(this.GetSortColumn()).Text.CompareTo(item2.SubItems.GetSubItem(this.GetSortColumn()).Text) > 0;
 				}
-				return item1.SubItems.nt(this.GetSortColumn()).Text.CompareTo(item2.SubItems.nt(this.GetSortColumn()).Text) < 0;
+				return item1.SubItems.GetSubItem(this.GetSortColumn()).Text.CompareTo(item2.SubItems.GetSubItem(this.GetSortColumn()).Text) < 0;
 			}
 			else
 			{
@@ -184,8 +184,8 @@ internal sealed class ListViewSorter
 				{
 					// Parsing uses the current culture. If either text fails to parse, the method
 					// returns false, so such pairs are never moved.
-					double num = double.Parse(item1.SubItems.nt(this.GetSortColumn()).Text);
-					double num2 = double.Parse(item2.SubItems.nt(this.GetSortColumn()).Text);
+					double num = double.Parse(item1.SubItems.GetSubItem(this.GetSortColumn()).Text);
+					double num2 = double.Parse(item2.SubItems.GetSubItem(this.GetSortColumn()).Text);
 					if (flag)
 					{
 						return num < num2;

@@ -33,7 +33,7 @@ public sealed class MessageDialog : Form
     /// </summary>
     private void ApplyColorIntensityTheme()
     {
-        kryptonWrapLabel1.StateCommon.TextColor = ThemeColors.DialogTextColor;
+        kryptonWrapLabel1.StateCommon.TextColor = ThemeColors.DarkSlate;
     }
 
     private BaseForm _owner;

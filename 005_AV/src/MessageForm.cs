@@ -73,7 +73,7 @@ public sealed class MessageForm : Form
 
    private void Local()
    {
-      lbConText.StateCommon.TextColor = ThemeColors.ckm;
+      lbConText.StateCommon.TextColor = ThemeColors.BackgroundWhite;
    }
 
    private void MsgBoxForm_Load(object sender, EventArgs e)

@@ -54,8 +54,8 @@ public sealed class NotificationForm : Form
 
     private void ApplyTheme()
     {
-        messageLabel.StateCommon.TextColor = fileNameLabel.StateCommon.TextColor = ThemeColors.LabelTextColor;
-        deleteButton.StateCommon.Content.ShortText.Color1 = okButton.StateCommon.Content.ShortText.Color1 = ThemeColors.ButtonTextColor;
+        messageLabel.StateCommon.TextColor = fileNameLabel.StateCommon.TextColor = ThemeColors.DarkSlate;
+        deleteButton.StateCommon.Content.ShortText.Color1 = okButton.StateCommon.Content.ShortText.Color1 = ThemeColors.ButtonWhite;
     }
 
     public void SetContent(string fileName, string location, AV.BaseForm owner)

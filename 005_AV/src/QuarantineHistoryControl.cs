@@ -117,9 +117,9 @@ public sealed class QuarantineHistoryControl : UserControl
 
     private void SetColors()
     {
-        PageHeaderText.StateCommon.TextColor = ThemeColors.BoldTextColor;
+        PageHeaderText.StateCommon.TextColor = ThemeColors.DarkSlate;
 
-        PageBelowHeaderText.StateCommon.TextColor = TabDateHeader.StateCommon.TextColor = TabTimeHeader.StateCommon.TextColor = labelQuarantineDays.StateCommon.TextColor = LabelButtonSettings.StateCommon.TextColor = ThemeColors.TopBoxColor;
+        PageBelowHeaderText.StateCommon.TextColor = TabDateHeader.StateCommon.TextColor = TabTimeHeader.StateCommon.TextColor = labelQuarantineDays.StateCommon.TextColor = LabelButtonSettings.StateCommon.TextColor = ThemeColors.DarkSlate;
     }
 
     private BaseForm GetParent()
@@ -333,7 +333,7 @@ public sealed class QuarantineHistoryControl : UserControl
     private void History_SelectedIndexChanged(object sender, SelectionChangedEventArgs e)
     {
         // An index of -1 means the selection was cleared.
-        SetBtns(!(e.SelectedIndex == -1));
+        SetBtns(!(e.GetFirstValue() == -1));
     }
 
     private void BGWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -82,10 +82,10 @@ public sealed class QuarantineSettingsForm : Form
         scheduleRadioButton.Size = new Size((int)(AV.BaseForm.dpiScale * 21f), (int)(AV.BaseForm.dpiScale * 15f));
         scheduleRadioButton.AutoSize = false;
 
-        // The chained assignment sets all four labels to ThemeColors.ckm and keeps that colour in
+        // The chained assignment sets all four labels to ThemeColors.BackgroundWhite and keeps that colour in
         // color.
         var color = titleLabel.StateCommon.TextColor = foreverLabel.StateCommon.TextColor =
-            daysLabel.StateCommon.TextColor = scheduleLabel.StateCommon.TextColor = ThemeColors.ckm;
+            daysLabel.StateCommon.TextColor = scheduleLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
         titleLabel.StateCommon.TextColor = color;
         foreverLabel.StateCommon.TextColor = color;
     }

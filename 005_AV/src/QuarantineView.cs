@@ -110,13 +110,13 @@ public sealed class QuarantineView : UserControl
 
 	private void SetLinkLabelStyle()
 	{
-		lblTitleQuery.StateCommon.TextColor = ThemeColors.mycRed;
+		lblTitleQuery.StateCommon.TextColor = ThemeColors.AccentTeal;
 		lblQueryFalsePositive.StateCommon.TextColor
 			= lblQueryFalsePositive2.StateCommon.TextColor
 			= lblQueryQuarantineRAV.StateCommon.TextColor
 			= lblAnotherChoice.StateCommon.TextColor
 			= lblSeeSetting.StateCommon.TextColor
-			= lblDaysToKeepItems.StateCommon.TextColor = ThemeColors.mycGray;
+			= lblDaysToKeepItems.StateCommon.TextColor = ThemeColors.PanelPalette.PanelBorder;
 	}
 
 	private BaseForm GetParentForm()
@@ -615,7 +615,7 @@ public sealed class QuarantineView : UserControl
 		{
 			// An index of -1 means nothing is selected, so the button state is then read from the
 			// list itself.
-			UpdateButtons(e.GetSelectedIndex() != -1);
+			UpdateButtons(e.GetFirstValue() != -1);
 		};
 		this.SuspendLayout();
 		this.Controls.Add(glObject);

@@ -106,7 +106,7 @@ public sealed class QuickActionsPanel : UserControl
     /// </summary>
     private void ApplyThemeColors()
     {
-        Color accent = ThemeColors.Accent;
+        Color accent = ThemeColors.AccentTeal;
         this.scheduledScansLink.StateCommon.TextColor = accent;
         this.updatesLink.StateCommon.TextColor = accent;
         this.alwaysAllowedLink.StateCommon.TextColor = accent;
@@ -114,7 +114,7 @@ public sealed class QuickActionsPanel : UserControl
         this.historyLink.StateCommon.TextColor = accent;
         this.headerLabel.StateCommon.TextColor = accent;
 
-        Color foreground = ThemeColors.Foreground;
+        Color foreground = ThemeColors.BlackText;
         this.scheduledScansDescriptionLabel.StateCommon.TextColor = foreground;
         this.updatesDescriptionLabel.StateCommon.TextColor = foreground;
         this.alwaysAllowedDescriptionLabel.StateCommon.TextColor = foreground;

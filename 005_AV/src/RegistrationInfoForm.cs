@@ -66,9 +66,9 @@ public sealed class RegistrationInfoForm : Form
   /// </summary>
   private void UpdateColor()
   {
-    lblProductName.ForeColor = lblLegalCopyRight.ForeColor = ThemeColors.ToolStripGridCollapsedHighColor1;
+    lblProductName.ForeColor = lblLegalCopyRight.ForeColor = ThemeColors.DarkSlate;
     lblMacaddress.ForeColor = lblLicensekey.ForeColor = lblDuration.ForeColor = lblActivationdate.ForeColor = Color.White;
-    lblMacaddresstitle.ForeColor = lblLicencetitle.ForeColor = lblDurationtitle.ForeColor = lblActivationdatetitle.ForeColor = ThemeColors.DarkTextColor;
+    lblMacaddresstitle.ForeColor = lblLicencetitle.ForeColor = lblDurationtitle.ForeColor = lblActivationdatetitle.ForeColor = ThemeColors.DarkSlate;
   }
 
   /// <summary>

@@ -138,8 +138,8 @@ public sealed class ScanButton : UserControl
 
     public void SetTextColor(Color color)
     {
-        // The color argument is ignored; the theme's clj color is always applied.
-        button.StateCommon.Content.ShortText.Color1 = ThemeColors.ex.clj;
+        // The color argument is ignored; the theme's PanelBackground color is always applied.
+        button.StateCommon.Content.ShortText.Color1 = ThemeColors.PanelPalette.PanelBackground;
     }
 
     public Color GetDisabledTextColor()
@@ -149,8 +149,8 @@ public sealed class ScanButton : UserControl
 
     public void SetDisabledTextColor(Color color)
     {
-        // The color argument is ignored; the theme's clk color is always applied.
-        button.StateDisabled.Content.ShortText.Color1 = ThemeColors.ex.clk;
+        // The color argument is ignored; the theme's PanelBorder color is always applied.
+        button.StateDisabled.Content.ShortText.Color1 = ThemeColors.PanelPalette.PanelBorder;
     }
 
     #endregion Property

@@ -65,7 +65,7 @@ public sealed class ScanResultPopup : Form
 
     private void ApplyTheme()
     {
-        lblService.StateCommon.TextColor = ThemeColors.ckm;
+        lblService.StateCommon.TextColor = ThemeColors.BackgroundWhite;
     }
 
     protected override void Dispose(bool disposing)

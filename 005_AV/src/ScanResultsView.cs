@@ -223,7 +223,7 @@ public sealed class ScanResultsView : UserControl
 
     private void ApplyTheme()
     {
-        statusLabel.StateCommon.TextColor = ThemeColors.AccentColor;
+        statusLabel.StateCommon.TextColor = ThemeColors.AccentTeal;
         // Menu height 94 leaves room for the four 22-pixel items (88) plus margin, all DPI-scaled.
         actionMenu.Size = new Size((int)(BaseForm.dpiScale * 168f), (int)(BaseForm.dpiScale * 94f));
         Size menuItemSize = new Size((int)(BaseForm.dpiScale * 168f), (int)(BaseForm.dpiScale * 22f));
@@ -242,7 +242,7 @@ public sealed class ScanResultsView : UserControl
         // accent colour instead.
         foreach (KryptonWrapLabel label in themedLabels)
         {
-            label.StateCommon.TextColor = ThemeColors.TextColor;
+            label.StateCommon.TextColor = ThemeColors.DarkSlate;
         }
     }
 
@@ -674,7 +674,7 @@ public sealed class ScanResultsView : UserControl
     private void OnSelectedIndexChanged(object sender, SelectionChangedEventArgs e)
     {
         // An index of -1 means the selection was cleared.
-        UpdateButtons(e.GetSelectedIndex() != -1);
+        UpdateButtons(e.GetFirstValue() != -1);
     }
 
     /// <summary>

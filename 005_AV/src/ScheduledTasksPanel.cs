@@ -124,10 +124,10 @@ public sealed class ScheduledTasksPanel : UserControl
 
     private void ResetLabelColor()
     {
-        lbTitle.StateCommon.TextColor = ThemeColors.TitleColor;
-        lbDescription1.StateCommon.TextColor = ThemeColors.NormalTextColor;
-        lbDescription2.StateCommon.TextColor = ThemeColors.NormalTextColor;
-        lbWarning.StateCommon.TextColor = lbHeader2.StateCommon.TextColor = lbOpenOptions.StateCommon.TextColor = ThemeColors.NormalTextColor;
+        lbTitle.StateCommon.TextColor = ThemeColors.AccentTeal;
+        lbDescription1.StateCommon.TextColor = ThemeColors.DarkSlate;
+        lbDescription2.StateCommon.TextColor = ThemeColors.DarkSlate;
+        lbWarning.StateCommon.TextColor = lbHeader2.StateCommon.TextColor = lbOpenOptions.StateCommon.TextColor = ThemeColors.DarkSlate;
     }
 
     /// <summary>

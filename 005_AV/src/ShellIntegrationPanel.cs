@@ -97,7 +97,7 @@ public sealed class ShellIntegrationPanel : UserControl
 	{
 		// Title and note caption share one theme colour. Every other label gets the second colour
 		// through the chained assignments below.
-		this.noteCaptionLabel.StateCommon.TextColor = (this.titleLabel.StateCommon.TextColor = ThemeColors.ckn);
+		this.noteCaptionLabel.StateCommon.TextColor = (this.titleLabel.StateCommon.TextColor = ThemeColors.AccentTeal);
 		PaletteWrapLabel stateCommon = this.subtitleLabel.StateCommon;
 		PaletteWrapLabel stateCommon2 = this.descriptionLabel.StateCommon;
 		PaletteWrapLabel stateCommon3 = this.noteLabel.StateCommon;
@@ -106,7 +106,7 @@ public sealed class ShellIntegrationPanel : UserControl
 		Color color;
 		Color color2;
 		Color color3;
-		this.linkLabel.StateCommon.TextColor = (color3 = (this.detailsLabel.StateCommon.TextColor = ThemeColors.ckm));
+		this.linkLabel.StateCommon.TextColor = (color3 = (this.detailsLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite));
 		stateCommon5.TextColor = (color = color3);
 		stateCommon4.TextColor = (color2 = color);
 		stateCommon3.TextColor = (color3 = color2);

@@ -4,18 +4,17 @@ using System.Drawing;
 using System.Reflection;
 using System.Threading;
 
-[DefaultMember("Item")]
 public sealed class SubItemCollection : CollectionBase
 {
 	private ItemChangedHandler changedHandler;
 
-	private AppShell.ListView.GlacialList owner;
+	private AV.ListView.GlacialList owner;
 
 	public SubItemCollection()
 	{
 	}
 
-	public SubItemCollection(AppShell.ListView.GlacialList owner)
+	public SubItemCollection(AV.ListView.GlacialList owner)
 	{
 		this.owner = owner;
 	}
@@ -63,7 +62,7 @@ public sealed class SubItemCollection : CollectionBase
 		}
 	}
 
-	public AppShell.ListView.GlacialList GetOwner()
+	public AV.ListView.GlacialList GetOwner()
 	{
 		return this.owner;
 	}
@@ -71,21 +70,26 @@ public sealed class SubItemCollection : CollectionBase
 	/// <summary>
 	/// Every current sub-item is repointed to the new owner, not just ones added later.
 	/// </summary>
-	public void SetOwner(AppShell.ListView.GlacialList owner)
+	public void SetOwner(AV.ListView.GlacialList owner)
 	{
 		this.owner = owner;
 		foreach (object obj in base.List)
 		{
-			((AppShell.ListView.GLSubItem)obj).Parent = owner;
+			((AV.ListView.GLSubItem)obj).Parent = owner;
 		}
 	}
 
-	public AppShell.ListView.GLSubItem GetSubItem(int index)
+	public AV.ListView.GLSubItem this[int index]
 	{
-		return (AppShell.ListView.GLSubItem)base.List[index];
+		get { return this.GetSubItem(index); }
 	}
 
-	public void AddSubItems(AppShell.ListView.GLSubItem[] subItems)
+	public AV.ListView.GLSubItem GetSubItem(int index)
+	{
+		return (AV.ListView.GLSubItem)base.List[index];
+	}
+
+	public void AddSubItems(AV.ListView.GLSubItem[] subItems)
 	{
 		// Holding SyncRoot for the whole loop keeps other lock holders from seeing a partial
 		// batch.
@@ -98,19 +102,29 @@ public sealed class SubItemCollection : CollectionBase
 		}
 	}
 
-	public AppShell.ListView.GLSubItem CreateSubItemWithText(string text)
+	public AV.ListView.GLSubItem Add(string text)
+	{
+		return this.CreateSubItemWithText(text);
+	}
+
+	public int Add(AV.ListView.GLSubItem subItem)
+	{
+		return this.AddSubItem(subItem);
+	}
+
+	public AV.ListView.GLSubItem CreateSubItemWithText(string text)
 	{
 		return this.CreateSubItemAt(-1, text);
 	}
 
-	public int AddSubItem(AppShell.ListView.GLSubItem subItem)
+	public int AddSubItem(AV.ListView.GLSubItem subItem)
 	{
 		return this.InsertSubItem(-1, subItem);
 	}
 
-	public AppShell.ListView.GLSubItem CreateSubItemAt(int index, string text)
+	public AV.ListView.GLSubItem CreateSubItemAt(int index, string text)
 	{
-		AppShell.ListView.GLSubItem glsubItem = new AppShell.ListView.GLSubItem();
+		AV.ListView.GLSubItem glsubItem = new AV.ListView.GLSubItem();
 		glsubItem.TextAlignment = ContentAlignment.MiddleLeft;
 		glsubItem.Text = text;
 		index = this.InsertSubItem(index, glsubItem);
@@ -120,13 +134,13 @@ public sealed class SubItemCollection : CollectionBase
 	/// <summary>
 	/// A negative index appends; the returned value is the item's final position.
 	/// </summary>
-	public int InsertSubItem(int index, AppShell.ListView.GLSubItem glSubItem)
+	public int InsertSubItem(int index, AV.ListView.GLSubItem glSubItem)
 	{
 		glSubItem.Parent = this.owner;
 		// Forwards each sub-item's own changes, with the sub-item as sender.
 		glSubItem.ChangedEvent += delegate(object sender, ListViewCellEventArgs args)
 		{
-			AppShell.ListView.GlacialList.eei(StringTable.aip(679447197));
+			AV.ListView.GlacialList.eei(StringTable.aip(679447197));
 			if (this.changedHandler != null)
 			{
 				this.changedHandler(sender, args);
@@ -163,7 +177,7 @@ public sealed class SubItemCollection : CollectionBase
 		}
 	}
 
-	public void RemoveSubItem(AppShell.ListView.GLSubItem glSubItem)
+	public void RemoveSubItem(AV.ListView.GLSubItem glSubItem)
 	{
 		base.List.Remove(glSubItem);
 		if (this.changedHandler != null)
@@ -176,7 +190,7 @@ public sealed class SubItemCollection : CollectionBase
 	{
 		for (int i = 0; i < base.List.Count; i++)
 		{
-			((AppShell.ListView.GLSubItem)base.List[i]).Selected = false;
+			((AV.ListView.GLSubItem)base.List[i]).Selected = false;
 		}
 	}
 }

@@ -25,10 +25,10 @@ public class TextImageButton : PictureBox
     /// text.
     /// </summary>
     private Font _textFont = new Font(StringTable.aip(679453168), 10.0f, FontStyle.Regular);
-    private Color _normalTextColor = ThemeColors.ColorScheme.clf;
-    private Color _checkedTextColor = ThemeColors.ColorScheme.clg;
-    private Color _disabledTextColor = ThemeColors.ColorScheme.clh;
-    private Color _hoverTextColor = ThemeColors.ColorScheme.cli;
+    private Color _normalTextColor = ThemeColors.ColorScheme.MenuBackground;
+    private Color _checkedTextColor = ThemeColors.ColorScheme.MenuText;
+    private Color _disabledTextColor = ThemeColors.ColorScheme.MenuDisabledText;
+    private Color _hoverTextColor = ThemeColors.ColorScheme.MenuHover;
     private ContentAlignment _textAlignment = ContentAlignment.MiddleCenter; 
 
     public TextImageButton()
@@ -300,8 +300,8 @@ public class TextImageButton : PictureBox
 
         using (StringFormat format = new StringFormat())
         {
-            format.Alignment = ThemeColors.cle(_textAlignment);
-            format.LineAlignment = ThemeColors.cld(_textAlignment);
+            format.Alignment = ThemeColors.ToHorizontalAlignment(_textAlignment);
+            format.LineAlignment = ThemeColors.ToLineAlignment(_textAlignment);
             pe.Graphics.TextRenderingHint  = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
             pe.Graphics.DrawString(_text, _textFont, br, r, format);
         }

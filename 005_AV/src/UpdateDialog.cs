@@ -76,7 +76,7 @@ public sealed class UpdateDialog : Form
 	{
 		PaletteWrapLabel labelLine3_StateCommon = labelLine3.StateCommon;
 		PaletteWrapLabel labelLine2_StateCommon = labelLine2.StateCommon;
-		this.labelFile.StateCommon.TextColor = this.label1.StateCommon.TextColor = ThemeColors.DefaultTextColor;
+		this.labelFile.StateCommon.TextColor = this.label1.StateCommon.TextColor = ThemeColors.DarkSlate;
 		Color textColor;
 		labelLine2_StateCommon.TextColor = textColor = this.labelFile.StateCommon.TextColor;
 		labelLine3_StateCommon.TextColor = textColor;

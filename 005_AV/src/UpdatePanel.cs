@@ -98,7 +98,7 @@ public sealed class UpdatePanel : UserControl
     {
         _lblKeepProtected.StateCommon.TextColor =
             _lblUpdateStatus.StateCommon.TextColor =
-                _lv_version.StateCommon.TextColor = ThemeColors.ckn;
+                _lv_version.StateCommon.TextColor = ThemeColors.AccentTeal;
 
         if (Helper.Helper.MyCultureInfo() == StringTable.aip(679449700))
         {
@@ -123,7 +123,7 @@ public sealed class UpdatePanel : UserControl
 
         foreach (KryptonWrapLabel label in labelArr)
         {
-            label.StateCommon.TextColor = ThemeColors.ckm;
+            label.StateCommon.TextColor = ThemeColors.BackgroundWhite;
         }
     }
 

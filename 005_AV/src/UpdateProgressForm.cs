@@ -113,7 +113,7 @@ public sealed class UpdateProgressForm : Form
         PaletteWrapLabel palette = lblPerson.StateCommon;
         PaletteWrapLabel perPalette = lblPersendDone.StateCommon;
 
-        Color color = lblFileName.StateCommon.TextColor = lblProtection.StateCommon.TextColor = ThemeColors.DarkerFontGrayColor;
+        Color color = lblFileName.StateCommon.TextColor = lblProtection.StateCommon.TextColor = ThemeColors.PanelPalette.PanelBorder;
         perPalette.TextColor = color;
         palette.TextColor = color;
     }

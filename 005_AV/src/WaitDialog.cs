@@ -62,7 +62,7 @@ public sealed class WaitDialog : Form
 
     void SetStatusMessageColor()
     {
-        statusLabel.StateCommon.TextColor = ThemeColors.ckm;
+        statusLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
     }
 
     public void StartDeterminate(int max)

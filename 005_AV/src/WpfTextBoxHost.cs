@@ -18,7 +18,7 @@ public sealed class WpfTextBoxHost : System.Windows.Forms.UserControl
     {
         // The WPF brush needs a System.Windows.Media colour, so the theme colour's ARGB parts are
         // copied across one by one.
-        var propColor = Color.FromArgb(ThemeColors.ey.cls.A, ThemeColors.ey.cls.R, ThemeColors.ey.cls.G, ThemeColors.ey.cls.B);
+        var propColor = Color.FromArgb(ThemeColors.InputPalette.InputWhite.A, ThemeColors.InputPalette.InputWhite.R, ThemeColors.InputPalette.InputWhite.G, ThemeColors.InputPalette.InputWhite.B);
         textBox.SelectionBrush = new SolidColorBrush(propColor);
         textBox.Foreground = new SolidColorBrush(propColor);
         textBox.IsReadOnly = true;

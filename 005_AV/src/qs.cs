@@ -129,7 +129,7 @@ public sealed class QuarantineAlertForm : Form
 
     private void ApplyColors()
     {
-        this.descriptionLabel.ForeColor = ThemeColors.DescriptionText;
+        this.descriptionLabel.ForeColor = ThemeColors.DarkSlate;
         ComponentFactory.Krypton.Toolkit.PaletteWrapLabel riskTypeValueStyle = this.riskTypeValueLabel.StateCommon;
         ComponentFactory.Krypton.Toolkit.PaletteWrapLabel malwareNameValueStyle = this.malwareNameValueLabel.StateCommon;
         ComponentFactory.Krypton.Toolkit.PaletteWrapLabel originalPathValueStyle = this.originalPathValueLabel.StateCommon;
@@ -144,7 +144,7 @@ public sealed class QuarantineAlertForm : Form
         // Every caption and value label gets the same caption color through this chained
         // assignment. severityValueLabel is left out because the constructor colors it by severity
         // after this call.
-        this.ageCaptionLabel.StateCommon.TextColor = ageCaptionColor = (this.severityCaptionLabel.StateCommon.TextColor = ThemeColors.CaptionText);
+        this.ageCaptionLabel.StateCommon.TextColor = ageCaptionColor = (this.severityCaptionLabel.StateCommon.TextColor = ThemeColors.DarkSlate);
         dateAddedCaptionStyle.TextColor = dateAddedCaptionColor = ageCaptionColor;
         dateAddedValueStyle.TextColor = dateAddedValueColor = dateAddedCaptionColor;
         descriptionCaptionStyle.TextColor = descriptionCaptionColor = dateAddedValueColor;
@@ -495,61 +495,6 @@ public sealed class BannerForm : ComponentFactory.Krypton.Toolkit.KryptonForm
     }
 
     private delegate void ShowAction();
-}
-
-/// <summary>
-/// Event data for a list view cell. Column, item and subitem can be replaced by handlers; the
-/// ItemChangeKind is fixed at construction.
-/// </summary>
-public sealed class ListViewCellEventArgs : EventArgs
-{
-    private AV.ListView.GLColumn column;
-    private AV.ListView.GLItem item;
-    private AV.ListView.GLSubItem subItem;
-    private ItemChangeKind owner;
-
-    public ListViewCellEventArgs(ItemChangeKind owner, AV.ListView.GLColumn column, AV.ListView.GLItem item, AV.ListView.GLSubItem subItem)
-    {
-        this.column = column;
-        this.item = item;
-        this.subItem = subItem;
-        this.owner = owner;
-    }
-
-    public AV.ListView.GLColumn GetColumn()
-    {
-        return this.column;
-    }
-
-    public void SetColumn(AV.ListView.GLColumn value)
-    {
-        this.column = value;
-    }
-
-    public AV.ListView.GLItem GetItem()
-    {
-        return this.item;
-    }
-
-    public void SetItem(AV.ListView.GLItem value)
-    {
-        this.item = value;
-    }
-
-    public AV.ListView.GLSubItem GetSubItem()
-    {
-        return this.subItem;
-    }
-
-    public void SetSubItem(AV.ListView.GLSubItem value)
-    {
-        this.subItem = value;
-    }
-
-    public ItemChangeKind GetOwner()
-    {
-        return this.owner;
-    }
 }
 
 internal sealed class DoubleBufferedTablePanel : TableLayoutPanel

@@ -861,7 +861,7 @@ namespace AV
 				KryptonWrapLabel label = panel.Controls[names[i]] as KryptonWrapLabel;
 				if (label != null)
 				{
-					label.StateCommon.TextColor = ((i == activeIndex) ? ThemeColors.ckv : ThemeColors.cku);
+					label.StateCommon.TextColor = ((i == activeIndex) ? ThemeColors.TealSelection : ThemeColors.HeaderWhite);
 				}
 			}
 		}
@@ -1151,29 +1151,29 @@ namespace AV
 			// Centres a 200-unit-wide label horizontally. At scale 1 with width 850, X is 425 -
 			// 100 = 325.
 			Point l8 = new Point(base.ClientSize.Width / 2 - (int)(dpiScale * 200f) / 2, (int)(dpiScale * 520f));
-			OverviewLabel = GetTextLabel1(l, size2, StringTable.aip(679453134), font, ThemeColors.ckv, al, StringResources.LocalizedText087());
-			VersionLabel = GetTextLabel1(l2, size2, StringTable.aip(679453033), font, ThemeColors.cku, al, StringResources.LocalizedText273().ToUpper());
-			StatusLabel = GetTextLabel1(l3, size2, StringTable.aip(679452961), font, ThemeColors.cku, al, StringResources.LocalizedText086());
-			ProtectionLabel = GetTextLabel1(l4, size2, StringTable.aip(679452974), font, ThemeColors.cku, al, StringResources.LocalizedText089());
-			ExpiryLabel = GetTextLabel1(l5, s2, StringTable.aip(679452994), font2, ThemeColors.ckw, al2, GetCompanyText());
+			OverviewLabel = GetTextLabel1(l, size2, StringTable.aip(679453134), font, ThemeColors.TealSelection, al, StringResources.LocalizedText087());
+			VersionLabel = GetTextLabel1(l2, size2, StringTable.aip(679453033), font, ThemeColors.HeaderWhite, al, StringResources.LocalizedText273().ToUpper());
+			StatusLabel = GetTextLabel1(l3, size2, StringTable.aip(679452961), font, ThemeColors.HeaderWhite, al, StringResources.LocalizedText086());
+			ProtectionLabel = GetTextLabel1(l4, size2, StringTable.aip(679452974), font, ThemeColors.HeaderWhite, al, StringResources.LocalizedText089());
+			ExpiryLabel = GetTextLabel1(l5, s2, StringTable.aip(679452994), font2, ThemeColors.WhiteGrid, al2, GetCompanyText());
 			ExpiryLabel.Cursor = Cursors.Default;
 			if (Global.IsRegistered)
 			{
 				ExpiryLabel.Size = TextRenderer.MeasureText(GetCompanyText(), font2);
-				MainProductLabel = GetTextLabel(l8, size4, StringTable.aip(679453006), font2, ThemeColors.cky, al2, Global.MainProductPageText, vs: true, OnProductLabelClicked, (!string.IsNullOrEmpty(Global.MainProductPageText)) ? Cursors.Hand : Cursors.Default);
+				MainProductLabel = GetTextLabel(l8, size4, StringTable.aip(679453006), font2, ThemeColors.WhiteLabel, al2, Global.MainProductPageText, vs: true, OnProductLabelClicked, (!string.IsNullOrEmpty(Global.MainProductPageText)) ? Cursors.Hand : Cursors.Default);
 			}
 			else
 			{
-				MainProductLabel = GetTextLabel(l8, s3, StringTable.aip(679453006), font4, ThemeColors.ckx, ContentAlignment.TopCenter, StringResources.LocalizedText014(), vs: true, OnProductLabelClicked, Cursors.Hand);
+				MainProductLabel = GetTextLabel(l8, s3, StringTable.aip(679453006), font4, ThemeColors.GoldAccent, ContentAlignment.TopCenter, StringResources.LocalizedText014(), vs: true, OnProductLabelClicked, Cursors.Hand);
 			}
-			BuyLinkLabel = GetTextLabel(l6, size3, StringTable.aip(679452863), (culture == StringTable.aip(679452846)) ? font3 : font2, ThemeColors.ckw, al2, StringResources.LocalizedText088(), OnPopupClicked);
+			BuyLinkLabel = GetTextLabel(l6, size3, StringTable.aip(679452863), (culture == StringTable.aip(679452846)) ? font3 : font2, ThemeColors.WhiteGrid, al2, StringResources.LocalizedText088(), OnPopupClicked);
 			LogoPictureBox = GetImageBox(l7, size, PictureBoxSizeMode.StretchImage, StringTable.aip(679452825), Color.Transparent, ImageResources.BitmapResource66());
 			Point l9 = new Point((int)(dpiScale * 365f), (int)(dpiScale * 52f));
 			Point l10 = new Point((int)(dpiScale * 480f), (int)(dpiScale * 52f));
 			Size s4 = new Size((int)(dpiScale * 1f), (int)(dpiScale * 15f));
 			Orientation o = Orientation.Vertical;
-			TopBorderEdge = GetKryptonBorderEdge(l9, StringTable.aip(679452808), s4, o, ThemeColors.ckz);
-			BottomBorderEdge = GetKryptonBorderEdge(l10, StringTable.aip(679452920), s4, o, ThemeColors.ckz);
+			TopBorderEdge = GetKryptonBorderEdge(l9, StringTable.aip(679452808), s4, o, ThemeColors.WhiteHover);
+			BottomBorderEdge = GetKryptonBorderEdge(l10, StringTable.aip(679452920), s4, o, ThemeColors.WhiteHover);
 		}
 
 		/// <summary>
@@ -1520,7 +1520,7 @@ namespace AV
 				{
 					control.Text = Global.MainProductPageText;
 					(control as KryptonWrapLabel).StateCommon.Font = font;
-					(control as KryptonWrapLabel).StateCommon.TextColor = ThemeColors.cky;
+					(control as KryptonWrapLabel).StateCommon.TextColor = ThemeColors.WhiteLabel;
 					control.Size = size;
 					control.Location = point;
 					(control as KryptonWrapLabel).TextAlign = textAlign;
@@ -2047,7 +2047,7 @@ namespace AV
 			Size size = new Size((int)(270f * dpiScale), (int)(20f * dpiScale));
 			foreach (KryptonWrapLabel label in GetContactTitleLabels())
 			{
-				label.StateCommon.TextColor = ThemeColors.cla;
+				label.StateCommon.TextColor = ThemeColors.WhitePressed;
 				label.StateCommon.Font = font;
 			}
 			foreach (PictureBox icon in GetContactIcons())
@@ -2067,7 +2067,7 @@ namespace AV
 			Font font = new Font(StringTable.aip(679453168), 10f, FontStyle.Regular);
 			foreach (KryptonWrapLabel label in GetHelpLinkLabels())
 			{
-				label.StateCommon.TextColor = ThemeColors.ckw;
+				label.StateCommon.TextColor = ThemeColors.WhiteGrid;
 				label.Location = location;
 				label.StateCommon.Font = font;
 				label.Visible = true;

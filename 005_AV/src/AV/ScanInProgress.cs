@@ -112,7 +112,7 @@ namespace AV
 
         private void UpdateColor()
         {
-            lblScanProgress.StateCommon.TextColor = ThemeColors.GreenTextColor;
+            lblScanProgress.StateCommon.TextColor = ThemeColors.AccentTeal;
 
             PaletteWrapLabel state = lblScanProgressText.StateCommon;
             PaletteWrapLabel paletteWrapLabel = lblCountProgressValue.StateCommon;
@@ -120,7 +120,7 @@ namespace AV
             PaletteWrapLabel paletteWrapLabel3 = lblCurrentlyScanningFile.StateCommon;
             // One grey color is assigned to all six secondary labels through the chained
             // assignment.
-            Color color = lblFilesScanned.StateCommon.TextColor = CancelLink.StateCommon.TextColor = ThemeColors.GreyColorTextColor;
+            Color color = lblFilesScanned.StateCommon.TextColor = CancelLink.StateCommon.TextColor = ThemeColors.PanelPalette.PanelBorder;
             paletteWrapLabel3.TextColor = color;
             paletteWrapLabel2.TextColor = color;
             paletteWrapLabel.TextColor = color;

@@ -98,8 +98,8 @@ namespace AV
 
         private void SetStyle()
         {
-            lblStartUpSettinngs.StateCommon.TextColor = ThemeColors.TitleColor;
-            lblStartUp.StateCommon.TextColor = TitleLink.StateCommon.TextColor = lblEnableStartUp.StateCommon.TextColor = lblRemoveStartUp.StateCommon.TextColor = ThemeColors.TextColor;
+            lblStartUpSettinngs.StateCommon.TextColor = ThemeColors.AccentTeal;
+            lblStartUp.StateCommon.TextColor = TitleLink.StateCommon.TextColor = lblEnableStartUp.StateCommon.TextColor = lblRemoveStartUp.StateCommon.TextColor = ThemeColors.DarkSlate;
         }
 
         private BaseForm getBaseForm()
@@ -918,7 +918,7 @@ namespace AV
         /// </summary>
         void lstStartUpItems_SelectedIndexChanged(object sender, SelectionChangedEventArgs e)
         {
-            btnApplyChanged.Enabled = e.SelectedIndex != -1;
+            btnApplyChanged.Enabled = e.GetFirstValue() != -1;
         }
 
         protected override void Dispose(bool disposing)

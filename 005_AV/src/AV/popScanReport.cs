@@ -118,7 +118,7 @@ namespace AV
                 label22.StateCommon.TextColor =
                 label23.StateCommon.TextColor =
                 label13.StateCommon.TextColor =
-                label51.StateCommon.TextColor = ThemeColors.ReportTextColor;
+                label51.StateCommon.TextColor = ThemeColors.DarkSlate;
         }
 
         /// <summary>
@@ -296,7 +296,7 @@ namespace AV
                                                        {
                                                            // Multiselect is off, so -1 is the only value that
                                                            // means no row is selected.
-                                                           kb_exporttiffastxt.Enabled = e.GetSelectedIndex() != -1;
+                                                           kb_exporttiffastxt.Enabled = e.GetFirstValue() != -1;
                                                        };
             SuspendLayout();
             Controls.Add(gl_IssueFiles);

@@ -200,21 +200,21 @@ namespace AV
             chkSunday.AutoSize = false;
 
 
-            lblAddUpdateScheduledScan.StateCommon.TextColor = ThemeColors.ckm;
-            lblScanType.StateCommon.TextColor = ThemeColors.ckm;
-            lblFolder.StateCommon.TextColor = ThemeColors.ckm;
-            lblSelectDays.StateCommon.TextColor = ThemeColors.ckm;
-            lblSelectTime.StateCommon.TextColor = ThemeColors.ckm;
-            lblScanFolder.StateCommon.TextColor = ThemeColors.ckm;
-            lblScanHome.StateCommon.TextColor = ThemeColors.ckm;
+            lblAddUpdateScheduledScan.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+            lblScanType.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+            lblFolder.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+            lblSelectDays.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+            lblSelectTime.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+            lblScanFolder.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+            lblScanHome.StateCommon.TextColor = ThemeColors.BackgroundWhite;
 
-            chkMonday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
-            chkTuesday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
-            chkWednesday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
-            chkThursday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
-            chkFriday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
-            chkSaturday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
-            chkSunday.StateCommon.ShortText.Color1 = ThemeColors.ckm;
+            chkMonday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
+            chkTuesday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
+            chkWednesday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
+            chkThursday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
+            chkFriday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
+            chkSaturday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
+            chkSunday.StateCommon.ShortText.Color1 = ThemeColors.BackgroundWhite;
         }
 
         public BaseForm GetParentForm()
