@@ -1,16 +1,10 @@
 using System;
 using SavapiNET;
 using AvSrvEngine;
-using AvServiceEngine.Framework;
 using System.Security.Principal;
 using Microsoft.Win32;
-using Microsoft.Win32.TaskScheduler;
-using Savapi.NET;
-using Helper.Helpers;
-using Helper.Helpers.Aplication;
 using Helper.Proxy;
 using Setup;
-using Helper.MBox;
 using System.Threading;
 
 namespace Helper {
@@ -28,7 +22,7 @@ namespace Helper {
         /// </summary>
         public static int DelayTrialPopupByDays;
 
-        public static int TrialWillLastDays;
+        public static int TrialWillLastDays = LabelSetup.TrialDays;
 
         /// <summary>
         /// Used to know if the service state must appear in toolbar
@@ -274,9 +268,9 @@ namespace Helper {
 
         private static void OnSavapiChangedState( SavapiHelper.SavapiState state ) {
             Logger.AppendLine("New Savapi state -> " + state.ToString(), string.Empty, false);
-            // Only these four states count as ready. Any other state leaves EngineInitialized as
+            // Only these three states count as ready. Any other state leaves EngineInitialized as
             // it was and never clears it.
-            if ( state == SavapiHelper.SavapiState.AVSVC_IS_ACTIVE || state == SavapiHelper.SavapiState.AVSVC_UPDATING || state == SavapiHelper.SavapiState.AVSVC_IDLING || state == SavapiHelper.SavapiState.AVSVC_SCANNING ) {
+            if ( state == SavapiHelper.SavapiState.Ready || state == SavapiHelper.SavapiState.Updating || state == SavapiHelper.SavapiState.Scanning ) {
                 EngineInitialized = true;
             }
         }

@@ -105,8 +105,9 @@ namespace Helper
             settings.Add("HistoryDirectory", SavapiHelper.HistoryFolder);
             settings.Add("ApEnabled", true);
             // The folder sits at the root of the system drive. If the system directory is
-            // C:\Windows\System32, the root is C:\ and the folder name is appended to it.
-            settings.Add("TempDir", System.IO.Path.Combine( Directory.GetDirectoryRoot( Environment.SystemDirectory ), @"DRAVOTECTemp_{90DA60E8-0D54-4BE9-91F4-2467948657E2}" ));
+            // C:\Windows\System32, the root is C:\ and the folder name is appended to it. Mono has
+            // no system directory (it is empty), and the separator alone gives the file system root.
+            settings.Add("TempDir", System.IO.Path.Combine( Directory.GetDirectoryRoot( Environment.SystemDirectory + System.IO.Path.DirectorySeparatorChar ), @"DRAVOTECTemp_{90DA60E8-0D54-4BE9-91F4-2467948657E2}" ));
         }
 
         /// <summary>
@@ -796,8 +797,8 @@ namespace Helper
                 {
                     case nameof(SavapiHelper.CleanAction.Quarantine): return SavapiHelper.CleanAction.Quarantine;
                     case nameof(SavapiHelper.CleanAction.Clean): return SavapiHelper.CleanAction.Clean;
-                    case nameof(SavapiHelper.CleanAction.Delete): return SavapiHelper.CleanAction.Delete;
-                    case nameof(SavapiHelper.CleanAction.Ignore): return SavapiHelper.CleanAction.Ignore;
+                    case nameof(SavapiHelper.CleanAction.DELETE): return SavapiHelper.CleanAction.DELETE;
+                    case nameof(SavapiHelper.CleanAction.IGNORE): return SavapiHelper.CleanAction.IGNORE;
                     case nameof(SavapiHelper.CleanAction.None): return SavapiHelper.CleanAction.None;
                     default: return SavapiHelper.CleanAction.Quarantine;
                 }

@@ -3,7 +3,7 @@ using System;
 namespace Setup
 {
     /// <summary>The label's setup values. Each can be overridden from the environment (SECURITY_&lt;Name&gt;).</summary>
-    public static class LabelSetup
+    public static partial class LabelSetup
     {
         public static readonly string LabelName = Setting("LabelName", "Security");
         public static readonly string LabelNameNoSpace = LabelName.Replace(" ", "");

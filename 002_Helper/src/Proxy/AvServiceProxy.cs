@@ -109,7 +109,7 @@ namespace Helper.Proxy
 
         public bool CreateChannel()
         {
-            _channelFactory = new DuplexChannelFactory<IAvServiceEng>(new InstanceContext(this), new NetNamedPipeBinding(NetNamedPipeSecurityMode.None)
+            _channelFactory = new DuplexChannelFactory<IAvServiceEng>(new InstanceContext(this), new NetTcpBinding(SecurityMode.None)
             {
                 MaxReceivedMessageSize = Int32.MaxValue,
                 MaxBufferPoolSize = Int32.MaxValue,
@@ -118,7 +118,7 @@ namespace Helper.Proxy
                 OpenTimeout = System.TimeSpan.MaxValue,
                 ReceiveTimeout = System.TimeSpan.MaxValue,
             }
-                , new EndpointAddress(@"net.pipe://localhost/" + Setup.LabelSetup.LabelNameNoSpace));
+                , new EndpointAddress(@"net.tcp://localhost:" + Setup.LabelSetup.ServicePort + "/" + Setup.LabelSetup.LabelNameNoSpace));
 
             _channelFactory.Faulted += _channel_Faulted;
             _channelFactory.Opened += _channelFactory_Opened;
