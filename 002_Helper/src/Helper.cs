@@ -37,7 +37,7 @@ namespace Helper
         /// Verb id of the wiper's Explorer right-click entry, registered for all files ("*") by
         /// ShellExtensionRegistry.Register.
         /// </summary>
-        public static readonly Guid ShellVerbGuid = new Guid("8f48a268-7611-43e3-8171-6e6d58c7d75f");
+        public static readonly Guid ShellVerbGuid = new Guid("5D1A7C2E-3B4F-4E8A-9C6D-0F2B8E4A7D13");
 
         public static string AppData => Installation.AppData;
 
