@@ -67,7 +67,7 @@ public sealed class ScanPromptForm : Form
 
     private void InitializeComponent()
     {
-        this.btnClose = new ClickableIcon();
+        this.btnClose = new ClickButton();
         this.SuspendLayout();
         // 
         // btnClose
@@ -78,7 +78,7 @@ public sealed class ScanPromptForm : Form
         this.btnClose.Name = "btnClose";
         this.btnClose.Size = new System.Drawing.Size(25, 25);
         this.btnClose.TabIndex = 109;
-        this.btnClose.xb(new System.EventHandler(this.btnClose_Click));
+        this.btnClose.AddBtnClick(new System.EventHandler(this.btnClose_Click));
         // 
         // FrmBgModal
         // 
@@ -103,6 +103,6 @@ public sealed class ScanPromptForm : Form
     #region UI_Object
     private System.ComponentModel.IContainer components;
 
-    private ClickableIcon btnClose;
+    private ClickButton btnClose;
     #endregion UI_Object
 }

@@ -15,7 +15,7 @@ namespace AV
     {
         #region variable
         private AV.ListView.GlacialList gUDlist;
-        private OverlayForm waitingScan;
+        private ParentOverlayForm waitingScan;
         private DateTime startTime;
         private WaitDialog shutDownProgress;
         private ChoiceDialog confirmDialog;
@@ -452,7 +452,7 @@ namespace AV
         /// </summary>
         private void ShowWaitingFormAsModal()
         {
-            waitingScan = new OverlayForm(baseFormScanInprogress) { Owner = baseFormScanInprogress, ShowInTaskbar = false };
+            waitingScan = new ParentOverlayForm(baseFormScanInprogress) { Owner = baseFormScanInprogress, ShowInTaskbar = false };
             waitingScan.Show();
         }
 
