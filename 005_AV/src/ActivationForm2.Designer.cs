@@ -14,7 +14,7 @@ public sealed partial class ActivationForm2
     {
         if (disposing && (components != null))
         {
-            ((System.ComponentModel.IDisposable)components).Dispose();
+            ((System.IDisposable)components).Dispose();
         }
         base.Dispose(disposing);
     }

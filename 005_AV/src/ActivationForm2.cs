@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 public sealed partial class ActivationForm2 : Form
 {
-    RegistrationSuccessForm successForm = null;
+    ActivationForm successForm = null;
     string clipboardText = null;
     BaseForm parentForm = null;
     private ActionButtonControl closeButton;
@@ -251,7 +251,7 @@ public sealed partial class ActivationForm2 : Form
         // which is then tested.
         if (Global.IsRegistered = SaveRegistration(GetEnteredKey()))
         {
-            successForm = new RegistrationSuccessForm(GetParentForm()) { StartPosition = FormStartPosition.Manual };
+            successForm = new ActivationForm(GetParentForm()) { StartPosition = FormStartPosition.Manual };
             if (GetParentForm().Visible)
             { WindowHelper.CenterToParent(successForm, GetParentForm()); }
             else { WindowHelper.CenterToScreen(successForm); }

@@ -12,14 +12,8 @@ using System.Windows;
 using System.Windows.Forms;
 
 using AV;
-using AV.Ex;
-using AV.REG;
-
-using static AV.HelperCore;
 
 using AvSrvEngine;
-
-using AvSrvEngine.DataClientServer;
 
 using Helper;
 

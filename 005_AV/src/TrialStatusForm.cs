@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
-using AppShell;
+using AV;
 using ComponentFactory.Krypton.Toolkit;
 using Setup;
 
