@@ -124,7 +124,7 @@ public sealed class ItemListPanel : UserControl
         var backup = new BackupTask(worker);
         var fileScan = new FileScanWorker(worker);
         var deleteTemp = new DeleteTempFilesTask(worker);
-        var import = new ImportTask(worker);
+        var import = new LocalAppDataCleanupTask(worker);
         var collectFiles = new CollectFilesTask(worker);
         var registryScan = new RegistryScanWorker(worker);
         var registryCleanup = new RegistryCleanupTask(worker);
