@@ -125,7 +125,7 @@ public static class Bootstrapper
     {
         string report = BuildExceptionString(ex);
         string reportId = Guid.NewGuid().ToString(StringTable.aip(679454785));
-        new LicenseInfo.AdditionalStats(default(LicenseInfo.AdditionalStats.WhatStats), Helper.Global.IsRegistered, report, reportId).Send(false);
+        new Bo.AdditionalStats(default(Bo.AdditionalStats.WhatStats), Helper.Global.IsRegistered, report, reportId).Send(false);
     }
 
     public static void EncryptFile(string path)

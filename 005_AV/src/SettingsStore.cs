@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Helper;
+using Util.CryptoTools;
 
 /// <summary>
 /// Key/value settings kept in one AES-encrypted text file, with one "key=value" line per entry.

@@ -13,7 +13,8 @@ using ComponentFactory.Krypton.Toolkit;
 using Helper;
 using Microsoft.Win32;
 using Setup;
-using LicenseInfo;
+using Bo;
+using AppShell;
 namespace AV
 {
 	public sealed class BaseForm : Form
@@ -66,7 +67,7 @@ namespace AV
 
 		private gu deviceWatcher;
 
-		private ConfirmDialog confirmDialog;
+		private ConfirmDialog2 confirmDialog;
 
 		private ActivationForm2 upgradeForm;
 
@@ -92,7 +93,7 @@ namespace AV
 
 		public bool isShuttingDown;
 
-		public cz emailForm;
+		public TrialStatusForm emailForm;
 
 		private IContainer components;
 
@@ -140,7 +141,7 @@ namespace AV
 
 		private ToolStripSeparator registrationSeparator;
 
-		private j backgroundImages = new j();
+		private ImageCache backgroundImages = new ImageCache();
 
 		/// <summary>
 		/// Order matters here. The handle must exist before the extended style is changed and DPI
@@ -186,7 +187,7 @@ namespace AV
 				}
 				if (Global.Proxy != null)
 				{
-					Global.Proxy.SetApEnable(value: false);
+					Global.Proxy.SetApEnable(enable: false);
 				}
 			}
 			// This can be raised off the UI thread. The panel sync is marshalled with Invoke only
@@ -1111,12 +1112,12 @@ namespace AV
 
 		public void OpenProductPage()
 		{
-			Reviver.OpenReviverUrl(ReviverType.RenewMainProductPage, Global.MainProductPage);
+			Reviver.OpenReviverUrl(ReviverType.ProductPage, Global.MainProductPage);
 		}
 
 		public void OpenBuyPage()
 		{
-			Reviver.OpenReviverUrl(ReviverType.Registration, Global.BuyLink);
+			Reviver.OpenReviverUrl(ReviverType.Purchase, Global.BuyLink);
 		}
 
 		public static void OpenSupportPage()
@@ -1205,33 +1206,33 @@ namespace AV
 
 		private void ApplyResources()
 		{
-			OverviewPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.mx : backgroundImages.mx);
+			OverviewPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.SpriteBase : backgroundImages.SpriteBase);
 			OverviewPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ScanPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.my : backgroundImages.my);
+			ScanPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite1 : backgroundImages.Sprite1);
 			ScanPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ScanInProgressPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.mz : backgroundImages.mz);
+			ScanInProgressPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite2 : backgroundImages.Sprite2);
 			ScanInProgressPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ScanFinishedPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.na : backgroundImages.na);
+			ScanFinishedPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite3 : backgroundImages.Sprite3);
 			ScanFinishedPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ManagePanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nb : backgroundImages.nb);
+			ManagePanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite4 : backgroundImages.Sprite4);
 			ManagePanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ManageHistoryPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nc : backgroundImages.nc);
+			ManageHistoryPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite5 : backgroundImages.Sprite5);
 			ManageHistoryPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ManageAlwaysAllowedPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nd : backgroundImages.nd);
+			ManageAlwaysAllowedPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite6 : backgroundImages.Sprite6);
 			ManageAlwaysAllowedPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ManageScheduleScansPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.ne : backgroundImages.ne);
+			ManageScheduleScansPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite7 : backgroundImages.Sprite7);
 			ManageScheduleScansPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ManageUpdatesPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nf : backgroundImages.nf);
+			ManageUpdatesPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite8 : backgroundImages.Sprite8);
 			ManageUpdatesPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ManageQuarantinePanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.ng : backgroundImages.ng);
+			ManageQuarantinePanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite9 : backgroundImages.Sprite9);
 			ManageQuarantinePanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ToolsPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nh : backgroundImages.nh);
+			ToolsPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite10 : backgroundImages.Sprite10);
 			ToolsPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ToolsHistoryPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.ni : backgroundImages.ni);
+			ToolsHistoryPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite11 : backgroundImages.Sprite11);
 			ToolsHistoryPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ToolsPcExplorerPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nj : backgroundImages.nj);
+			ToolsPcExplorerPanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite12 : backgroundImages.Sprite12);
 			ToolsPcExplorerPanel.BackgroundImageLayout = ImageLayout.Stretch;
-			ToolsSecurePanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.nk : backgroundImages.nk);
+			ToolsSecurePanel.BackgroundImage = (ProductInfo.wv() ? backgroundImages.Sprite13 : backgroundImages.Sprite13);
 			ToolsSecurePanel.BackgroundImageLayout = ImageLayout.Stretch;
 		}
 
@@ -1300,9 +1301,9 @@ namespace AV
 			{
 				cancellationSource.Cancel();
 			}
-			if (Program.epw != null)
+			if (Program.CancellationSource != null)
 			{
-				Program.epw.Cancel();
+				Program.CancellationSource.Cancel();
 			}
 			Global.Proxy = null;
 			WaitDialog.RunWait(StringResources.LocalizedText015(), this, delegate
@@ -1399,7 +1400,7 @@ namespace AV
 		public void ShowEmailDialog(bool e)
 		{
 			ShowWaitOverlay();
-			emailForm = new cz(this, e);
+			emailForm = new TrialStatusForm(this, e);
 			if (base.Visible)
 			{
 				WindowHelper.CenterToParent(emailForm, this);
@@ -1477,7 +1478,7 @@ namespace AV
 		{
 			if (Global.Proxy.GetAvSavapiState() != AvSrvEngine.SavapiHelper.SavapiState.Scanning)
 			{
-				if (ManageAlwaysAllowedPanel.ExclusionDialog != null && ManageAlwaysAllowedPanel.bus)
+				if (ManageAlwaysAllowedPanel.ExclusionDialog != null && ManageAlwaysAllowedPanel.addingItem)
 				{
 					ManageAlwaysAllowedPanel.ExclusionDialog.Close();
 				}
@@ -1580,7 +1581,7 @@ namespace AV
 		public void ShowTrialWindow()
 		{
 			ShowWaitOverlay();
-			updateProgressForm = new UpdateProgressForm(silent: false, this)
+			updateProgressForm = new UpdateProgressForm(directClose: false, this)
 			{
 				StartPosition = FormStartPosition.Manual,
 				TopMost = true
@@ -1597,7 +1598,7 @@ namespace AV
 			// The overlay is kept when an exclusion dialog is open, and that dialog gets TopMost
 			// back.
 			bool flag = true;
-			if (ManageAlwaysAllowedPanel != null && ManageAlwaysAllowedPanel.bus)
+			if (ManageAlwaysAllowedPanel != null && ManageAlwaysAllowedPanel.addingItem)
 			{
 				ManageAlwaysAllowedPanel.ExclusionDialog.TopMost = true;
 				flag = false;
@@ -1638,7 +1639,7 @@ namespace AV
 		{
 			if (!hasUpdate)
 			{
-				Form form = new ConfirmDialog(string.Format(StringResources.LocalizedText446(), LabelSetup.LabelName), standalone: true)
+				Form form = new ConfirmDialog2(string.Format(StringResources.LocalizedText446(), LabelSetup.LabelName))
 				{
 					Owner = this
 				};
@@ -1646,7 +1647,7 @@ namespace AV
 				return true;
 			}
 			string message = (isForced ? string.Format(StringResources.LocalizedText016(), LabelSetup.LabelName) : string.Format(StringResources.LocalizedText447(), LabelSetup.LabelName));
-			confirmDialog = new ConfirmDialog(message, standalone: false)
+			confirmDialog = new ConfirmDialog2(message)
 			{
 				Owner = this
 			};
@@ -1886,7 +1887,7 @@ namespace AV
 				bool isCustom = Guid.TryParse(array2[2], out var result);
 				Helper.ScanType scanType = new Helper.ScanType(Global.ScanType, isCustom ? result : Guid.Empty);
 				ShowView(NavigationTarget.ScanInProgress);
-				ScanInProgressPanel.StartScan(scanType, isCustom ? AvSrvEngine.RunTypes.CustomScan : AvSrvEngine.RunTypes.NormalScan);
+				ScanInProgressPanel.StartScan(scanType, isCustom ? AvSrvEngine.RunTypes.Scheduled : AvSrvEngine.RunTypes.NormalScan);
 				return;
 			}
 			Helper.ScanType scanType2 = null;
@@ -1928,8 +1929,8 @@ namespace AV
 					Logger.AppendLine(StringTable.aip(679454122), string.Empty);
 					return;
 				}
-				Global.ScanType = AvSrvEngine.ScanTypes.FullScan;
-				scanType2 = new Helper.ScanType(AvSrvEngine.ScanTypes.FullScan);
+				Global.ScanType = AvSrvEngine.ScanTypes.Full;
+				scanType2 = new Helper.ScanType(AvSrvEngine.ScanTypes.Full);
 				ShowView(NavigationTarget.ScanInProgress);
 				ScanInProgressPanel.StartScan(scanType2, AvSrvEngine.RunTypes.NormalScan);
 				break;
@@ -1943,9 +1944,9 @@ namespace AV
 					Logger.AppendLine(StringTable.aip(679454152), string.Empty);
 					return;
 				}
-				Global.ScanType = AvSrvEngine.ScanTypes.QuickScan;
+				Global.ScanType = AvSrvEngine.ScanTypes.NoScan;
 				ShowView(NavigationTarget.ScanInProgress);
-				scanType2 = new Helper.ScanType(AvSrvEngine.ScanTypes.QuickScan);
+				scanType2 = new Helper.ScanType(AvSrvEngine.ScanTypes.NoScan);
 				ScanInProgressPanel.StartScan(scanType2, AvSrvEngine.RunTypes.NormalScan);
 				break;
 			case 4122421271u:
@@ -2078,7 +2079,7 @@ namespace AV
 			ToolsPanel.BackIcon.Location = iconLocation;
 			ManagePanel.HelpIcon.Location = iconLocation;
 			ScanPanel.helpIcon.Location = iconLocation;
-			OverviewPanel.cos.Location = iconLocation;
+			OverviewPanel.infoIcon.Location = iconLocation;
 		}
 
 		/// <summary>
@@ -2176,7 +2177,7 @@ namespace AV
 									Global.CreateProxy(OnOptionsLoaded, delegate
 									{
 										Logger.AppendLine(StringTable.aip(679454718), string.Empty);
-									}, showNotification: true);
+									}, restart: true);
 								}
 								isProxyValid = Global.Proxy != null && Global.Proxy.IsValidForScan;
 							}
@@ -2450,7 +2451,7 @@ namespace AV
 			uninstallMenuItem.ForeColor = Color.DodgerBlue;
 			uninstallMenuItem.Click += delegate
 			{
-				Reviver.OpenReviverUrl(ReviverType.UninstallInstructionsOnWebsite, LabelSetup.UninstallInstructions);
+				Reviver.OpenReviverUrl(ReviverType.UninstallInstructions, LabelSetup.UninstallInstructions);
 			};
 			uninstallMenuItem.Name = StringTable.aip(679454313);
 			uninstallMenuItem.Size = new Size(168, 22);
@@ -2510,7 +2511,7 @@ namespace AV
 						DialogResult dialogResult;
 						if (Visible && base.WindowState == FormWindowState.Normal)
 						{
-							eu shadow = new eu(this);
+							ParentShadowForm shadow = new ParentShadowForm(this);
 							shadow.Show();
 							ChoiceDialog2 choiceDialog = new ChoiceDialog2();
 							choiceDialog.Owner = this;

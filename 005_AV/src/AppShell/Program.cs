@@ -11,6 +11,7 @@ using System.Security.Principal;
 using System.ServiceProcess;
 using System.Threading;
 using System.Windows.Forms;
+using AV;
 using AvSrvEngine;
 using Bo;
 using Helper;
@@ -24,6 +25,11 @@ namespace AppShell
     internal static class Program
     {
         private static ProtectionManager _avSync;
+
+        /// <summary>
+        /// The name other classes put before their own in log lines.
+        /// </summary>
+        public static readonly string ClassIdentity = typeof(Program).FullName;
 
         public static CancellationTokenSource CancellationSource;
         public static CancellationToken CancellationToken;
@@ -481,7 +487,7 @@ namespace AppShell
                     var response = string.Empty;
                     // A registered copy reads its expiration date. An unregistered one reads its
                     // first-run date and, on a first run, adds a trial starting now.
-                    Global.IsRegistered = Registration.CheckIfRegistered(ref response);
+                    Global.IsRegistered = Registration.CheckIfRegistered(out response);
                     if (Global.IsRegistered)
                     {
                         Global.ExpirationDate = Registration.ExpirationDate();
@@ -575,7 +581,7 @@ namespace AppShell
                     // on its client host before the message loop starts.
                     if (!Global.IsRegistered && Global.TrialExpired)
                     {
-                        baseForm.GetClientHost().ShowMainWindow(false);
+                        baseForm.GetClientHost().SetTrayVisible(false);
                     }
                     Application.Run(baseForm);
                 }
