@@ -165,7 +165,7 @@ public sealed partial class ActivationForm2 : Form
         // A pasted or copied key fills all five fields at once when the clipboard text, polled
         // every 500 ms by t_clipboard, passes the format check.
         if (clipboardText != null
-            && LicenseInfo.Registration.CheckKeyFormat(clipboardText)
+            && Bo.Registration.CheckKeyFormat(clipboardText)
             && FillKeyFields(clipboardText))
         {
                 // The cached text and the clipboard are cleared so the same key is not filled in
@@ -185,7 +185,7 @@ public sealed partial class ActivationForm2 : Form
 
     bool FillKeyFields(string key, bool showError = false)
     {
-        if (LicenseInfo.Registration.CheckKeyFormat(key))
+        if (Bo.Registration.CheckKeyFormat(key))
         {
             var Seperators = key.Split('-');
 
@@ -225,7 +225,7 @@ public sealed partial class ActivationForm2 : Form
         var key = e.Argument as string;
         if (!string.IsNullOrEmpty(key))
         {
-            response = LicenseInfo.Registration.OnlineCheckKey(key);
+            response = Bo.Registration.OnlineCheckKey(key);
         }
         e.Result = response;
     }
@@ -274,11 +274,11 @@ public sealed partial class ActivationForm2 : Form
         // the configuration is reloaded and real-time protection is switched on in both the
         // settings and the service.
         GetParentForm().RefreshLabelTexts();
-        LicenseInfo.Reviver.GetReviverConfig();
+        Bo.Reviver.GetReviverConfig();
         Global.Settings.ApEnabled = true;
         Global.Proxy.SetApEnable(true);
 
-        GetParentForm().GetClientHost().td(true);
+        GetParentForm().GetClientHost().SetProtectionState(true);
 
         ScheduledTasks.CreatePopupTask(Global.SplashPopupTime, null, !Global.IsRegistered && Global.Settings.ExpNotification);
 
@@ -294,25 +294,25 @@ public sealed partial class ActivationForm2 : Form
     }
 
     /// <summary>
-    /// Writes the key to the registry and to act.inf, and its hash bound to this computer's id to
-    /// the registry and to act.opt. The result comes only from EnableKey; the writes before it log
-    /// their errors and do not affect it.
+    /// Writes the key, and its hash bound to this computer's id, where Registration reads them at
+    /// the next start. The result comes only from EnableKey; the writes before it log their errors
+    /// and do not affect it.
     /// </summary>
     private bool SaveRegistration(string key)
     {
         string computerId = Helper.Helper.ComputerId;
-        var hash = LicenseInfo.Registration.CreateHash(key, computerId);
+        var hash = Bo.Registration.CreateHash(key, computerId);
 
         // Save to backup registry
-        SaveValueToRegistry(key);
+        Bo.Registration.SaveRegisterKey(key);
 
         // Save to setting file
-        SaveValueToFile(LicenseInfo.Registration.ByteArrToString(hash));
+        Bo.Registration.SaveRegisterHash(Bo.Registration.ByteArrToString(hash));
 
         // Mark offline
         Helper.Helper.SaveRegistrationOffline(true);
 
-        return LicenseInfo.Registration.EnableKey(key, false);
+        return Bo.Registration.EnableKey(key, false);
     }
 
     private static void SaveValueToFile(string key)

@@ -500,12 +500,12 @@ public sealed class AboutDialog : Form
 
     private void LblLinkStartClick(object sender, EventArgs e)
     {
-        LicenseInfo.Reviver.OpenReviverUrl(LicenseInfo.ReviverType.LicenseAgreement, Setup.LabelSetup.Eula);
+        Bo.Reviver.OpenReviverUrl(Bo.ReviverType.Eula, Setup.LabelSetup.Eula);
     }
 
     private void LblLinkEndClick(object sender, EventArgs e)
     {
-        LicenseInfo.Reviver.OpenReviverUrl(LicenseInfo.ReviverType.AboutPage, Setup.LabelSetup.PrivacyPolicy);
+        Bo.Reviver.OpenReviverUrl(Bo.ReviverType.About, Setup.LabelSetup.PrivacyPolicy);
     }
 
     /// <inheritdoc/>

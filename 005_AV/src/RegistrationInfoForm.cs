@@ -39,22 +39,22 @@ public sealed class RegistrationInfoForm : Form
     lblLegalCopyRight.Text = string.Format(StringTable.Get(679452232), legalCopyRight, StringResources.LocalizedText169());
     // Each licence field is set only when its stored value is non-empty, so missing data leaves
     // the label blank instead of showing an empty string.
-    if (!string.IsNullOrEmpty(LicenseInfo.Reviver.GetMacFromRegistry))
+    if (!string.IsNullOrEmpty(Bo.Reviver.GetMacFromRegistry))
     {
-      lblMacaddress.Text = LicenseInfo.Reviver.GetMacFromRegistry;
+      lblMacaddress.Text = Bo.Reviver.GetMacFromRegistry;
     }
-    if (!string.IsNullOrEmpty(LicenseInfo.Written.Duration))
+    if (!string.IsNullOrEmpty(Bo.Written.Duration))
     {
-      lblDuration.Text = GetDuration(LicenseInfo.Written.Duration);
+      lblDuration.Text = GetDuration(Bo.Written.Duration);
     }
-    if (!string.IsNullOrEmpty(LicenseInfo.Written.ActivationDate))
+    if (!string.IsNullOrEmpty(Bo.Written.ActivationDate))
     {
-      DateTime dtExpired = Helper.Helper.UnixTimeStampToDateTime(Convert.ToDouble(LicenseInfo.Written.ActivationDate));
+      DateTime dtExpired = Helper.Helper.UnixTimeStampToDateTime(Convert.ToDouble(Bo.Written.ActivationDate));
       lblActivationdate.Text = GetUpdateDate(dtExpired);
     }
-    if (!string.IsNullOrEmpty(LicenseInfo.Reviver.GetKeyFromRegister))
+    if (!string.IsNullOrEmpty(Bo.Reviver.GetKeyFromRegister))
     {
-      lblLicensekey.Text = LicenseInfo.Reviver.GetKeyFromRegister;
+      lblLicensekey.Text = Bo.Reviver.GetKeyFromRegister;
     }
   }
   #endregion

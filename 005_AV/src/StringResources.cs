@@ -2319,4 +2319,9 @@ internal sealed class StringResources
 	{
 		return GetResourceManager().GetString(StringTable.Get(679440007), resourceCulture);
 	}
+
+	internal static string aoq()
+	{
+		return GetResourceManager().GetString(StringTable.Get(679439990), resourceCulture);
+	}
 }

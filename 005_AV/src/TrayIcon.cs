@@ -133,11 +133,11 @@ sealed class TrayIcon : IDisposable
                 GetMainForm().CloseEmailDialog();
             }
 
-            var scanType = new ScanType(ScanTypes.QuickScan);
+            var scanType = new ScanType(ScanTypes.NoScan);
             if (GetMainForm() != null)
             {
                 GetMainForm().ShowView(NavigationTarget.ScanInProgress);
-                GetMainForm().ScanInProgressPanel.esq(scanType, RunTypes.FromUi);
+                GetMainForm().ScanInProgressPanel.StartScan(scanType, RunTypes.NormalScan);
             }
         };
 
@@ -449,7 +449,7 @@ sealed class TrayIcon : IDisposable
             file.Action = Global.Settings.CleanAction;
             // With no automatic action configured, the file is passed to
             // ThreatClassifier.MarkIfInProgramFiles before cleaning.
-            if (file.Action == EnumDetectedThreatAction.None)
+            if (file.Action == SavapiHelper.CleanAction.None)
             {
                 ThreatClassifier.MarkIfInProgramFiles(file);
             }
@@ -663,7 +663,7 @@ sealed class TrayIcon : IDisposable
 
             SetProtectionState(Global.Settings.ApEnabled);
 
-            GetMainForm().OverviewPanel.cpy();
+            GetMainForm().OverviewPanel.RefreshStatus();
 
             if (GetMainForm().GetPopSettings() != null)
             {
@@ -682,7 +682,7 @@ sealed class TrayIcon : IDisposable
 
             SetProtectionState(Global.Settings.ApEnabled);
 
-            GetMainForm()?.OverviewPanel.cpy();
+            GetMainForm()?.OverviewPanel.RefreshStatus();
             GetMainForm()?.GetPopSettings()?.epo(true);
         }
     }
@@ -690,12 +690,12 @@ sealed class TrayIcon : IDisposable
     void OnStopScanClick(object _, EventArgs __)
     {
         ShowBalloon(StringResources.LocalizedText298());
-        GetMainForm()?.ScanInProgressPanel?.esz(this, __);
+        GetMainForm()?.ScanInProgressPanel?.OnStopClick(this, __);
     }
 
     /// <summary>
     /// An expired, unregistered product leaves only Exit usable. Updating enables the menu with
-    /// scan items set for a running scan; Started and Ready enable the menu with scans startable;
+    /// scan items set for a running scan; Ready enables the menu with scans startable;
     /// every other state leaves only Exit usable.
     /// </summary>
     void AvSrvEngineStat(SavapiHelper.SavapiState status)
@@ -721,19 +721,13 @@ sealed class TrayIcon : IDisposable
                     dis_exclusion.Invoke();
 
                     break;
-                case SavapiHelper.SavapiState.Failed:
+                case SavapiHelper.SavapiState.Error:
                 case SavapiHelper.SavapiState.ProductOutOfDate:
                 case SavapiHelper.SavapiState.Uninstalling:
                 case SavapiHelper.SavapiState.ProcessClosedByUser:
                 default:
 
                     SetMenuEnabled(false, true);
-
-                    break;
-                case SavapiHelper.SavapiState.Started:
-
-                    buttonstate3.Invoke();
-                    ena_exclusion.Invoke();
 
                     break;
                 case SavapiHelper.SavapiState.Ready:
@@ -786,10 +780,10 @@ sealed class TrayIcon : IDisposable
             GetMainForm().CloseEmailDialog();
         }
 
-        var scanType = new ScanType(ScanTypes.FullScan);
+        var scanType = new ScanType(ScanTypes.Full);
         if (GetMainForm() != null)
         {
-            GetMainForm().ScanInProgressPanel.esq(scanType, RunTypes.FromUi);
+            GetMainForm().ScanInProgressPanel.StartScan(scanType, RunTypes.NormalScan);
             GetMainForm().ShowView(NavigationTarget.ScanInProgress);
         }
     }
