@@ -225,7 +225,7 @@ namespace Bo
                 // overwrite file
                 using (var sw = new StreamWriter(_onlineArrangementFile, false))
                 {
-                    sw.Write(Crypto.EncryptStringAes(file));
+                    sw.Write(new Crypto().EncryptStringAes(file));
                 }
             }
             catch (Exception ex)
@@ -243,7 +243,7 @@ namespace Bo
             {
                 using (var sr = new StreamReader(_onlineArrangementFile))
                 {
-                    return JsonConvert.DeserializeObject<OnlineArrangement>(Crypto.DecryptStringAes(sr.ReadToEnd()));
+                    return JsonConvert.DeserializeObject<OnlineArrangement>(new Crypto().DecryptStringAes(sr.ReadToEnd()));
                 }
             }
             catch (Exception ex)
