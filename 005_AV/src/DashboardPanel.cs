@@ -178,7 +178,7 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 			GetMainForm().ShowView(NavigationTarget.Scan);
 			return;
 		}
-		GetMainForm().ScanPanel.dki(e, e);
+		GetMainForm().ScanPanel.OnScanClicked(e, e);
 	}
 
 	internal void RefreshStatus()
@@ -347,13 +347,13 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 
 	private void OnScanModeItemClick(object sender, EventArgs e)
 	{
-		// The scan panel's djt box is cleared for every choice and set again only for the custom
+		// The scan panel's radioOn box is cleared for every choice and set again only for the custom
 		// mode, so it tracks the selected mode.
-		GetMainForm().ScanPanel.djt.Checked = false;
+		GetMainForm().ScanPanel.radioOn.Checked = false;
 		scanModeButton.Text = (sender as ToolStripMenuItem).Text;
 		if (GetTagForText(scanModeButton.Text) == StringTable.aip(679452126))
 		{
-			GetMainForm().ScanPanel.djt.Checked = true;
+			GetMainForm().ScanPanel.radioOn.Checked = true;
 			GetMainForm().ShowView(NavigationTarget.Scan);
 		}
 	}
@@ -392,8 +392,8 @@ public sealed partial class DashboardPanel : System.Windows.Forms.UserControl
 		// colors.
 		Global.Settings.ApEnabled = !Global.Settings.ApEnabled;
 		Global.Proxy.SetApEnable(Global.Settings.ApEnabled);
-		GetMainForm().GetClientHost().td(Global.Settings.ApEnabled);
-		GetMainForm().GetClientHost().tz(Global.Settings.ApEnabled ? StringResources.LocalizedText370() : StringResources.LocalizedText369());
+		GetMainForm().GetClientHost().SetProtectionState(Global.Settings.ApEnabled);
+		GetMainForm().GetClientHost().ShowBalloon(Global.Settings.ApEnabled ? StringResources.LocalizedText370() : StringResources.LocalizedText369());
 		RefreshStatus();
 	}
 }

@@ -262,19 +262,19 @@ public sealed class FolderListForm : Form {
         browseButton.Size = new Size(100, 25);
         browseButton.TabIndex = 259;
         browseButton.AddBtnClickHandler((object _, EventArgs __) => {
-            if (string.IsNullOrEmpty(SettingsAccessor.ReadSecondarySetting()) || !Directory.Exists(SettingsAccessor.ReadSecondarySetting()))
+            if (string.IsNullOrEmpty(new SettingsStore().GetSecondSetting()) || !Directory.Exists(new SettingsStore().GetSecondSetting()))
             {
                 folderBrowserDialog.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
             }
             else
             {
-                folderBrowserDialog.SelectedPath = SettingsAccessor.ReadSecondarySetting();
+                folderBrowserDialog.SelectedPath = new SettingsStore().GetSecondSetting();
             }
             if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            SettingsAccessor.WriteSecondarySetting(folderBrowserDialog.SelectedPath);
+            new SettingsStore().SetSecondSetting(folderBrowserDialog.SelectedPath);
             if (!ContainsFolder(folderBrowserDialog.SelectedPath))
             {
                 folderList.Items.Add(folderBrowserDialog.SelectedPath);

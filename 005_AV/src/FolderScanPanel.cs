@@ -172,18 +172,18 @@ public sealed class FolderScanPanel : UserControl {
             } else if (GetParentForm().CheckProxyConnection()) {
                 GetParentForm().HideWaitOverlay();
                 ScanType scanType = null;
-                string selection = GetParentForm().OverviewPanel.cqk(((Control)GetParentForm().OverviewPanel.cot).Text);
+                string selection = GetParentForm().OverviewPanel.GetTagForText(((Control)GetParentForm().OverviewPanel.scanModeButton).Text);
                 if (selection == StringTable.aip(679451947)) {
                     scanType = new ScanType(ScanTypes.Full);
                 } else if (selection == StringTable.aip(679451927)) {
-                    scanType = new ScanType(ScanTypes.Quick);
+                    scanType = new ScanType(ScanTypes.NoScan);
                 } else if (selection == StringTable.aip(679452126)) {
                     scanType = new ScanType(ScanTypes.Selected);
                 }
                 // If the selection matches none of the three texts, no scan is queued, yet the
                 // view still switches to the scan screen.
                 if (scanType != null) {
-                    GetParentForm().ScanInProgressPanel.esq(scanType, RunTypes.Manual);
+                    GetParentForm().ScanInProgressPanel.StartScan(scanType, RunTypes.NormalScan);
                 }
                 GetParentForm().ShowView(NavigationTarget.ScanInProgress);
             } else {
@@ -196,14 +196,14 @@ public sealed class FolderScanPanel : UserControl {
         Helper.Wow64Interop.DisableWow64FSRedirection(ref Helper.Wow64Interop.Wow64Value);
         // Opens at My Computer when the remembered folder is unset or no longer exists. Otherwise
         // it reopens the last chosen folder.
-        if (string.IsNullOrEmpty(SettingsAccessor.ReadSecondarySetting()) || !Directory.Exists(SettingsAccessor.ReadSecondarySetting())) {
+        if (string.IsNullOrEmpty(new SettingsStore().GetSecondSetting()) || !Directory.Exists(new SettingsStore().GetSecondSetting())) {
             folderDialog.SelectedPath = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
         } else {
-            folderDialog.SelectedPath = SettingsAccessor.ReadSecondarySetting();
+            folderDialog.SelectedPath = new SettingsStore().GetSecondSetting();
         }
         if (folderDialog.ShowDialog() == DialogResult.OK) {
             // The chosen folder is remembered even when it is a duplicate and so is not added.
-            SettingsAccessor.WriteSecondarySetting(folderDialog.SelectedPath);
+            new SettingsStore().SetSecondSetting(folderDialog.SelectedPath);
             // Duplicates are matched on item text, ignoring case under the current culture. Only
             // new folders are saved and trigger a reload.
             if (!ContainsFolder(folderDialog.SelectedPath)) {
@@ -244,15 +244,15 @@ public sealed class FolderScanPanel : UserControl {
     }
 
     private void OnAddFileClicked(object sender, EventArgs e) {
-        if (string.IsNullOrEmpty(SettingsAccessor.ReadPrimarySetting()) || !Directory.Exists(SettingsAccessor.ReadPrimarySetting())) {
+        if (string.IsNullOrEmpty(new SettingsStore().GetFirstSetting()) || !Directory.Exists(new SettingsStore().GetFirstSetting())) {
             fileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyComputer);
         } else {
-            fileDialog.InitialDirectory = SettingsAccessor.ReadPrimarySetting();
+            fileDialog.InitialDirectory = new SettingsStore().GetFirstSetting();
         }
         if (fileDialog.ShowDialog() == DialogResult.OK) {
             // Remembers the folder of the chosen file, not the file itself, so the next dialog
             // opens there.
-            SettingsAccessor.WritePrimarySetting(Path.GetDirectoryName(fileDialog.FileName));
+            new SettingsStore().SetFirstSetting(Path.GetDirectoryName(fileDialog.FileName));
             folderList.Items.AddItemWithText(fileDialog.FileName);
         }
     }
@@ -634,7 +634,7 @@ public sealed class FolderScanPanel : UserControl {
         viruses.Text = StringTable.aip(679451032);
         viruses.TextAlign = ContentAlignment.MiddleRight;
         viruses.Click += delegate {
-            if (Helper.Global.Proxy.AvState != SavapiHelper.SavapiState.StatusFailed) {
+            if (Helper.Global.Proxy.AvState != SavapiHelper.SavapiState.Error) {
                 GetParentForm().ShowWaitOverlay();
                 var form = new popSettings(this, GetParentForm());
                 form.ShowDialog();

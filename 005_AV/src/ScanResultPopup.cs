@@ -192,9 +192,9 @@ public sealed class ScanResultPopup : Form
         {
             // No scan is started while the engine is updating; the popup is already closed in that
             // case.
-            if (Global.Proxy.AvState == AvSrvEngine.SavapiHelper.SavapiState.SAVAPI_UPDATING) return;
+            if (Global.Proxy.AvState == AvSrvEngine.SavapiHelper.SavapiState.Updating) return;
 
-            var scanType = new ScanType(AvSrvEngine.ScanTypes.SelectFoldersToScan);
+            var scanType = new ScanType(AvSrvEngine.ScanTypes.Selected);
             scanType.Folders.Clear();
             scanType.Folders.Add(path);
 
@@ -203,7 +203,7 @@ public sealed class ScanResultPopup : Form
             if (!GetParentForm().Visible || GetParentForm().WindowState == FormWindowState.Minimized)
                 GetParentForm().SetMinimizedState(false, true);
 
-            GetParentForm().ScanInProgressPanel.esq(scanType, AvSrvEngine.RunTypes.foregroundScan);
+            GetParentForm().ScanInProgressPanel.StartScan(scanType, AvSrvEngine.RunTypes.NormalScan);
             GetParentForm().ShowView(NavigationTarget.ScanInProgress);
         })(GetMessage());
     }

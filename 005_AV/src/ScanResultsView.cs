@@ -430,10 +430,10 @@ public sealed class ScanResultsView : UserControl
             // Unlisted values share the IGNORE text.
             default:
                 return StringResources.LocalizedText222();
-            // DELETE is a result the engine reports; ParseAction never produces it from the menu.
+            // DELETE is also the menu's remove choice.
             case SavapiHelper.CleanAction.DELETE:
                 return StringResources.LocalizedText378();
-            case SavapiHelper.CleanAction.QUARANTINE:
+            case SavapiHelper.CleanAction.Quarantine:
                 return StringResources.LocalizedText410();
             case SavapiHelper.CleanAction.LOGS_ONLY:
                 return StringResources.LocalizedText386();
@@ -526,11 +526,11 @@ public sealed class ScanResultsView : UserControl
         }
         if (actionName == StringResources.LocalizedText257())
         {
-            return SavapiHelper.CleanAction.QUARANTINE;
+            return SavapiHelper.CleanAction.Quarantine;
         }
         if (actionName == StringResources.LocalizedText284())
         {
-            return SavapiHelper.CleanAction.REMOVE;
+            return SavapiHelper.CleanAction.DELETE;
         }
         if (actionName == StringResources.LocalizedText056())
         {
@@ -545,8 +545,7 @@ public sealed class ScanResultsView : UserControl
     }
 
     /// <summary>
-    /// Inverse of ParseAction; any value it does not list, DELETE included, throws
-    /// ArgumentOutOfRangeException.
+    /// Inverse of ParseAction; any value it does not list throws ArgumentOutOfRangeException.
     /// </summary>
     public static string GetActionName(SavapiHelper.CleanAction action)
     {
@@ -554,9 +553,9 @@ public sealed class ScanResultsView : UserControl
         {
             case (SavapiHelper.CleanAction)(-1):
                 return StringResources.LocalizedText286();
-            case SavapiHelper.CleanAction.QUARANTINE:
+            case SavapiHelper.CleanAction.Quarantine:
                 return StringResources.LocalizedText257();
-            case SavapiHelper.CleanAction.REMOVE:
+            case SavapiHelper.CleanAction.DELETE:
                 return StringResources.LocalizedText284();
             case SavapiHelper.CleanAction.LOGS_ONLY:
                 return StringResources.LocalizedText056();
@@ -734,7 +733,7 @@ public sealed class ScanResultsView : UserControl
     }
 
     /// <summary>
-    /// Custom and ScanStick share one label; any other value throws ArgumentException.
+    /// Selected and ScanStick share one label; any other value throws ArgumentException.
     /// </summary>
     public static string GetScanTypeText(ScanTypes scanType)
     {
@@ -742,13 +741,13 @@ public sealed class ScanResultsView : UserControl
         {
             default:
                 throw new ArgumentException($"{StringTable.GetString(679421296)}{scanType}");
-            case ScanTypes.Quick:
+            case ScanTypes.NoScan:
                 return StringResources.LocalizedText262();
             case ScanTypes.Smart:
                 return StringResources.LocalizedText054();
             case ScanTypes.Full:
                 return StringResources.LocalizedText051();
-            case ScanTypes.Custom:
+            case ScanTypes.Selected:
             case ScanTypes.ScanStick:
                 return StringResources.LocalizedText004();
         }

@@ -204,7 +204,7 @@ namespace AV
             // Both state handlers are removed again in UnsubscribeProxyEvents; a later StartScan
             // would otherwise attach them a second time.
             Global.Proxy.SavapiChangedState += PS_StateChanged;
-            Global.Proxy.SavapiChangedState += baseFormScanInprogress.GetClientHost().PS_StateChanged;
+            Global.Proxy.SavapiChangedState += baseFormScanInprogress.GetClientHost().OnStateChanged;
             Global.Proxy.Scan(File, runType);
             baseFormScanInprogress.ScanFinishedPanel.SetResultsShown(false);
         }
@@ -253,7 +253,7 @@ namespace AV
             if (!IsSomethingToPerform)
             {
                 IsSomethingToPerform = true;
-                baseFormScanInprogress.GetClientHost().MarkThreatsFound();
+                baseFormScanInprogress.GetClientHost().ShowThreatBalloon();
             }
             this.lblCountProgressValue.Text = String.Format(StringResources.LocalizedText299(), gUDlist.Items.Count);
         }
@@ -266,7 +266,7 @@ namespace AV
             UnsubscribeProxyEvents();
             ElapsedTimer.Stop();
             baseFormScanInprogress.SetScanLabelHandlers(true);
-            baseFormScanInprogress.GetClientHost().SetScanButtons(true, true);
+            baseFormScanInprogress.GetClientHost().SetMenuEnabled(true, true);
 
             // LastScan is written between BeginUpdate and EndUpdate so the settings change is
             // applied as one update.
@@ -301,7 +301,7 @@ namespace AV
                 Global.Proxy.SavapiChangedState -= PS_StateChanged;
                 if (baseFormScanInprogress?.GetClientHost() != null)
                 {
-                    Global.Proxy.SavapiChangedState -= baseFormScanInprogress.GetClientHost().PS_StateChanged;
+                    Global.Proxy.SavapiChangedState -= baseFormScanInprogress.GetClientHost().OnStateChanged;
                 }
             }
         }
@@ -418,7 +418,7 @@ namespace AV
                     if (baseFormScanInprogress != null)
                     {
                         baseFormScanInprogress.SetScanLabelHandlers(true);
-                        baseFormScanInprogress.GetClientHost()?.SetScanButtons(true, true);
+                        baseFormScanInprogress.GetClientHost()?.SetMenuEnabled(true, true);
                         if (shutDownProgress != null && !shutDownProgress.IsDisposed)
                             shutDownProgress.Close();
                         try

@@ -143,7 +143,7 @@ namespace AV
             // Counts the issues whose action was neither allow nor whitelist. For example, 5
             // issues with 2 allowed and 1 whitelisted show 3 here, while the issue label above
             // still shows 5.
-            label13.Text = historyFile.IssueFiles.Where(i => i.CleanResult != SavapiHelper.CleanAction.CA_Allow && i.CleanResult != SavapiHelper.CleanAction.CA_Whitelist).Count().ToString();
+            label13.Text = historyFile.IssueFiles.Where(i => i.CleanResult != SavapiHelper.CleanAction.IGNORE && i.CleanResult != SavapiHelper.CleanAction.CA_Whitelist).Count().ToString();
         }
 
         /// <summary>
