@@ -10,6 +10,8 @@ public sealed class PassProgressEventArgs:EventArgs {
     this.count = count;
     this.total = total;
   }//Constructor
+  public int GetCount(){ return count; }
+  public int GetTotal(){ return total; }
 }//PassProgressEventArgs class
 
 /// <summary>
@@ -23,6 +25,8 @@ public sealed class SectorProgressEventArgs:EventArgs {
     this.count = count;
     this.total = total;
   }//Constructor
+  public int GetCount(){ return count; }
+  public int GetTotal(){ return total; }
 }//SectorProgressEventArgs class
 
 public sealed class WipeCompletedEventArgs:EventArgs {

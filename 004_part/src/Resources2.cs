@@ -20,4 +20,16 @@ internal sealed class Resources2 {
   [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
   internal Resources2() {
   }
+
+  internal static global::System.Resources.ResourceManager GetResourceManager() {
+    if (resourceMan == null) {
+      resourceMan = new global::System.Resources.ResourceManager("part.Resources2", typeof(Resources2).Assembly);
+    }
+    return resourceMan;
+  }
+
+  internal static global::System.Drawing.Icon GetIcon() {
+    object obj = GetResourceManager().GetObject("Icon", resourceCulture);
+    return ((global::System.Drawing.Icon)(obj));
+  }
 }

@@ -17,7 +17,7 @@ internal sealed class Strings {
   /// </summary>
   internal static global::System.Resources.ResourceManager GetResourceManager() {
     if (resourceMan == null) {
-      resourceMan = new global::System.Resources.ResourceManager("RESOURCES_BASE_NAME", typeof(Strings).Assembly);
+      resourceMan = new global::System.Resources.ResourceManager("part.Strings", typeof(Strings).Assembly);
     }
     return resourceMan;
   }

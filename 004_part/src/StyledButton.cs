@@ -147,7 +147,7 @@ public sealed class StyledButton : UserControl
         kryptonButton.StateCommon.Border.DrawBorders = PaletteDrawBorders.Top | PaletteDrawBorders.Bottom | PaletteDrawBorders.Left | PaletteDrawBorders.Right;
         kryptonButton.StateCommon.Border.Rounding = 0;
         kryptonButton.StateCommon.Content.ShortText.Color1 = Color.White;
-        kryptonButton.StateCommon.Content.ShortText.Font = new Font("FONT_NAME", 11F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
+        kryptonButton.StateCommon.Content.ShortText.Font = new Font("Arial", 11F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(204)));
         kryptonButton.StateCommon.Content.ShortText.TextH = PaletteRelativeAlign.Center;
         kryptonButton.StateCommon.Content.ShortText.TextV = PaletteRelativeAlign.Center;
         kryptonButton.TabIndex = 1;
