@@ -372,7 +372,7 @@ internal sealed class FileScanWorker : CleanupTask
 
     public override CleanupTask.OperationKind GetOperationKind()
     {
-        return OperationKind.cnm;
+        return OperationKind.Delete;
     }
 
     public override CleanupTask.SourceKind GetSourceKind()
@@ -573,10 +573,10 @@ public static class ThreatClassifier
         // Files under that prefix are disinfected. Everything else of this type is quarantined.
         if (e.FileDetails.Name.StartsWith(text, StringComparison.CurrentCultureIgnoreCase))
         {
-            e.Action = AvSrvEngine.SavapiHelper.CleanAction.Disinfect;
+            e.Action = AvSrvEngine.SavapiHelper.CleanAction.Clean;
             return;
         }
-        e.Action = AvSrvEngine.SavapiHelper.CleanAction.MoveMalwareToQuarantine;
+        e.Action = AvSrvEngine.SavapiHelper.CleanAction.Quarantine;
     }
 
     public static string GetActionText(AvSrvEngine.SavapiHelper.CleanAction e)
@@ -585,9 +585,9 @@ public static class ThreatClassifier
         {
         // None and Skip share a label. Every action not listed falls to the default label.
         case AvSrvEngine.SavapiHelper.CleanAction.None:
-        case AvSrvEngine.SavapiHelper.CleanAction.Skip:
+        case AvSrvEngine.SavapiHelper.CleanAction.IGNORE:
             return StringTable.aip(679447610);
-        case AvSrvEngine.SavapiHelper.CleanAction.MoveMalwareToQuarantine:
+        case AvSrvEngine.SavapiHelper.CleanAction.Quarantine:
             return StringTable.aip(679447756);
         default:
             return StringTable.aip(679447596);

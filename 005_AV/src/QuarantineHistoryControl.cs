@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 using AV;
 using AV.ListView;
+using AppShell;
 
 using AvSrvEngine;
 
@@ -361,7 +362,7 @@ public sealed class QuarantineHistoryControl : UserControl
     {
         switch (e)
         {
-            case RunTypes.Normal:
+            case RunTypes.NormalScan:
                 return StringResources.LocalizedText004();
 
             case RunTypes.Boot:

@@ -216,13 +216,13 @@ public sealed class ScheduledTasksPanel : UserControl
     {
         switch (scanType.ScanToPerform)
         {
-            case AvSrvEngine.ScanTypes.FastScan:
+            case AvSrvEngine.ScanTypes.NoScan:
                 return StringResources.LocalizedText262();
 
-            case AvSrvEngine.ScanTypes.FullScan:
+            case AvSrvEngine.ScanTypes.Full:
                 return StringResources.LocalizedText054();
 
-            case AvSrvEngine.ScanTypes.CustomScan:
+            case AvSrvEngine.ScanTypes.Selected:
                 return StringResources.LocalizedText051();
 
             default:

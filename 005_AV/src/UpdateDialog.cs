@@ -100,7 +100,7 @@ public sealed class UpdateDialog : Form
 		UpdateResult updateResult = e.UpdateResult;
 		switch (updateResult)
 		{
-			case UpdateResult.ResultNoUpdatesFound:
+			case UpdateResult.UpToDate:
 				{
 					this.label1.Visible = true;
 					this.label1.Text = StringResources.LocalizedText055();
@@ -112,10 +112,10 @@ public sealed class UpdateDialog : Form
                     this.launchfailed = false;
 				    break;
                 }
-			case UpdateResult.ResultError:
+			case UpdateResult.Failed:
 				Close();
 				return;
-			case UpdateResult.ResultUpdatesDone:
+			case UpdateResult.Success:
 				{
 					this.progressBar1.Style = ProgressBarStyle.Blocks;
 					this.labelFile.Visible = false;
@@ -125,7 +125,7 @@ public sealed class UpdateDialog : Form
 					this.progressBar1.Value = 100;
 					this.closeButton.Text = StringResources.LocalizedText046();
 					this.labelLine3.Visible = false;
-					Helper.Global.UpdateResult = UpdateResult.ResultUpdatesDone;
+					Helper.Global.UpdateResult = UpdateResult.Success;
 				    SetLastUpdateDate();
 				    break;
                 }
@@ -161,7 +161,7 @@ public sealed class UpdateDialog : Form
             {
                 var settings1 = new Settings(Helper.Global.Settings.Path);
                 settings1.Load();
-                settings1.Set("LastUpdateDate", DateTime.Now.ToBinary(), false);
+                settings1.Set("UpdateDate", DateTime.Now.ToBinary(), false);
             }
             else if (Helper.Global.Settings != null)
                 Helper.Global.Settings.UpdateDate = DateTime.Now;

@@ -152,7 +152,7 @@ public sealed class UpdateProgressForm : Form
                 {
                     // Both failures share one layout: the progress bar is hidden, the message
                     // label is shown, and the button switches to its close text.
-                    case UpdateResult.DownloadError:
+                    case UpdateResult.Failed:
                     case UpdateResult.LicenseExpired:
                         lblProtection.Visible = true;
                         prgDownload.Visible = false;
@@ -162,7 +162,7 @@ public sealed class UpdateProgressForm : Form
                         Global.UpdateResult = event_e.UpdateResult;
                         break;
 
-                    case UpdateResult.Finished:
+                    case UpdateResult.Success:
                         prgDownload.Style = ProgressBarStyle.Blocks;
                         lblFileName.Visible = false;
                         lblPerson.Visible = true;
@@ -176,7 +176,7 @@ public sealed class UpdateProgressForm : Form
                         // Records the update time in the settings before the engine reloads.
                         TouchSettings();
                     
-                        Global.UpdateResult = UpdateResult.Finished;
+                        Global.UpdateResult = UpdateResult.Success;
 
                         // Refresh Engine
                         if (Global.Proxy != null)
@@ -191,7 +191,7 @@ public sealed class UpdateProgressForm : Form
                     
                 // Invoke is called here while already on the UI thread, so it runs UpdateUi at
                 // once.
-                Invoke((Action)GetForm().OverviewPanel.UpdateUi);
+                Invoke((Action)GetForm().OverviewPanel.UpdateUpdateStatus);
 
                 // With direct close the window closes right away; otherwise the timer closes it
                 // after 10000 ms.
@@ -223,7 +223,7 @@ public sealed class UpdateProgressForm : Form
             {
                 var settings = new Settings(Global.Settings.Path);
                 settings.Load();
-                settings.Set(Helper.Registry.UpdateDate, DateTime.Now.ToBinary(), false);  
+                settings.Set("UpdateDate", DateTime.Now.ToBinary(), false);  
             }
             else if (Global.Settings != null)
             { 

@@ -121,12 +121,12 @@ namespace AV
                 _scanType = Strings.FullTimeProtectionServer;
                 optFull.Checked = true;
             }
-            else if (scheduledscan.ScanType.ScanToPerform == ScanTypes.Home)
+            else if (scheduledscan.ScanType.ScanToPerform == ScanTypes.NoScan)
             {
                 _scanType = Strings.HomeFolder;
                 optHome.Checked = true;
             }
-            else if (scheduledscan.ScanType.ScanToPerform == ScanTypes.File)
+            else if (scheduledscan.ScanType.ScanToPerform == ScanTypes.Selected)
             {
                 _scanType = Strings.OpenFileList;
                 optScanFiles.Checked = true;
@@ -276,7 +276,7 @@ namespace AV
             }
             else if (optHome.Checked)
             {
-                GetScanTask().ScanType = new ScanType(ScanTypes.Home); //runs home scan
+                GetScanTask().ScanType = new ScanType(ScanTypes.NoScan); //runs home scan
                 operatingString += ScheduledTasks.CONST_HOMESCAN + _scanGuid;
             }
             else if (optScanFiles.Checked)
@@ -287,7 +287,7 @@ namespace AV
                 // already been replaced by a half-filled task at that point.
                 if (File.Exists(TaskScanFilePath + _scanGuid))
                 {
-                    GetScanTask().ScanType = new ScanType(ScanTypes.File);
+                    GetScanTask().ScanType = new ScanType(ScanTypes.Selected);
                     operatingString += ScheduledTasks.CONST_SCANFILES + _scanGuid;
                 }
                 else

@@ -1,0 +1,4 @@
+namespace SavapiNET
+{
+    public delegate void UpdateProgressDelegate(SavapiUpdateProgress progress);
+}
