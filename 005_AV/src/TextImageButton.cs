@@ -13,7 +13,7 @@ public class TextImageButton : PictureBox
     private bool _autoSizeText = false;
     private bool _isMouseOver = false;
     private bool _isMouseDown = false;
-    private string _text = null;
+    private string _text = string.Empty;
     private Image _hoverImage = null;
     private Image _checkedImage = null;
     private Image _disabledImage = null;
