@@ -83,8 +83,9 @@ public class TextImageButton : PictureBox
         set
         {
             // The base Text is bypassed entirely; the text lives only in this field and is drawn
-            // in OnPaint.
-            _text = value;
+            // in OnPaint. Null is kept as empty, as the base Text does (Mono's X11 window creation
+            // throws on a null text).
+            _text = value ?? string.Empty;
             if (_autoSizeText)
             {
                 AutoSizeToText();
