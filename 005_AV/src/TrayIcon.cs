@@ -182,13 +182,17 @@ sealed class TrayIcon : IDisposable
         StartWatching();
 
         // Reads a non-public field of NotifyIcon to get its hidden window, so messages sent to
-        // that window can be intercepted. This throws if the field is not found.
+        // that window can be intercepted. Where no field has that name, the field of NotifyIcon's
+        // own nested window type is read (a Form, not a NativeWindow, under Mono). This throws if
+        // neither is found.
         var packageField =
             typeof(NotifyIcon).GetField(StringTable.aip(679456090),
-                BindingFlags.NonPublic | BindingFlags.Instance);
+                BindingFlags.NonPublic | BindingFlags.Instance)
+            ?? typeof(NotifyIcon).GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(f => f.FieldType.DeclaringType == typeof(NotifyIcon) && typeof(IWin32Window).IsAssignableFrom(f.FieldType));
 
         var nativeWindow =
-            packageField.GetValue(notifyIcon) as NativeWindow;
+            packageField.GetValue(notifyIcon) as IWin32Window;
 
         subclassProc = WndProcMethod;
 
