@@ -473,6 +473,12 @@ namespace AppShell
                         return;
                     }
 
+                    // This thread's Windows Forms synchronization context is made before the banner
+                    // thread's. Mono keeps one marshaling window for every such context, on the
+                    // thread that made the first; on the banner thread it would end with the banner,
+                    // and posts to this thread (BackgroundWorker completions) would never run.
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
                     if (!args.Contains("-select-engine") && !args.Contains("-chm") && !args.Contains("-reviver"))
                     {
                         // The tray runs on a background thread, so it does not keep the process
