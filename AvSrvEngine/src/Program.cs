@@ -1,3 +1,5 @@
+using System.ServiceProcess;
+
 namespace AvSrvEngine
 {
     /// <summary>
@@ -8,6 +10,7 @@ namespace AvSrvEngine
     {
         private static void Main(string[] args)
         {
+            ServiceBase.Run(new AvService());
         }
     }
 }
