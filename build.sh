@@ -27,6 +27,9 @@ done
 
 XUNIT="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+# The programs' temporary folder, as Windows always gives one (TEMP; Mono's GetTempPath reads TMPDIR).
+export TEMP="$ROOT/build/tmp" TMPDIR="$ROOT/build/tmp/"
+mkdir -p "$TEMP"
 shopt -s nullglob
 passed=0; failed=0
 for dll in "$BIN"/*.Tests.dll; do

@@ -1,7 +1,8 @@
 // Stand-in for System.ServiceProcess.ServiceBase, the base of a Windows service class (see
 // ServiceController.cs for the Service Control Manager stand-in that starts and stops it). Run
-// calls the service's OnStart, then waits until the controller asks it to stop (the file
-// <program>.stop beside this assembly) or the service calls Stop, then calls OnStop and returns.
+// calls the service's OnStart, marks the service started (<program>.started), then waits until
+// the controller asks it to stop (the file <program>.stop beside this assembly) or the service
+// calls Stop, then calls OnStop and returns.
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -35,7 +36,8 @@ namespace System.ServiceProcess
 
         public static void Run(ServiceBase[] services)
         {
-            string stopFile = ServiceController.StopFile(Path.GetFileName(Assembly.GetEntryAssembly().Location));
+            string program = Path.GetFileName(Assembly.GetEntryAssembly().Location);
+            string stopFile = ServiceController.StopFile(program);
             try
             {
                 foreach (ServiceBase service in services)
@@ -46,6 +48,7 @@ namespace System.ServiceProcess
                 Console.Error.WriteLine(ex);
                 return;
             }
+            File.WriteAllText(ServiceController.StartedFile(program), string.Empty);
 
             while (!s_stopRequested.WaitOne(250) && !File.Exists(stopFile))
             {
@@ -53,6 +56,7 @@ namespace System.ServiceProcess
 
             foreach (ServiceBase service in services)
                 service.OnStop();
+            File.Delete(ServiceController.StartedFile(program));
             File.Delete(stopFile);
         }
     }

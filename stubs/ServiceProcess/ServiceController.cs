@@ -3,10 +3,11 @@
 // The installed services are the lines of services.table beside this assembly: service name, a
 // tab, the file name of the service program in this folder. Start runs that program as its own
 // process (MONO_IOMAP=all mono <program>, working folder = this folder, output appended to
-// <program>.log) and keeps its process id in <program>.pid; Status is Running while that process
-// runs; Stop writes <program>.stop, which ServiceBase.Run in the service process watches so that
-// the service's OnStop runs, and waits for the process to end. There are no kernel drivers here,
-// so GetDevices lists none.
+// <program>.log) and keeps its process id in <program>.pid; Status is StartPending until the
+// service's OnStart has returned (ServiceBase.Run then writes <program>.started), as the real
+// SCM reports it, and Running from then while that process runs; Stop writes <program>.stop,
+// which ServiceBase.Run in the service process watches so that the service's OnStop runs, and
+// waits for the process to end. There are no kernel drivers here, so GetDevices lists none.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -73,7 +74,9 @@ namespace System.ServiceProcess
             {
                 if (!IsRunning(_program))
                     return ServiceControllerStatus.Stopped;
-                return File.Exists(StopFile(_program)) ? ServiceControllerStatus.StopPending : ServiceControllerStatus.Running;
+                if (File.Exists(StopFile(_program)))
+                    return ServiceControllerStatus.StopPending;
+                return File.Exists(StartedFile(_program)) ? ServiceControllerStatus.Running : ServiceControllerStatus.StartPending;
             }
         }
 
@@ -87,6 +90,7 @@ namespace System.ServiceProcess
             if (!File.Exists(program))
                 throw new InvalidOperationException("Cannot start service " + ServiceName + ": " + program + " not found.");
             File.Delete(StopFile(_program));
+            File.Delete(StartedFile(_program));
 
             var startInfo = new ProcessStartInfo("/bin/sh")
             {
@@ -128,6 +132,8 @@ namespace System.ServiceProcess
         }
 
         internal static string StopFile(string program) => Path.Combine(Folder, program + ".stop");
+
+        internal static string StartedFile(string program) => Path.Combine(Folder, program + ".started");
 
         static string PidFile(string program) => Path.Combine(Folder, program + ".pid");
 
