@@ -20,6 +20,20 @@ namespace ComponentFactory.Krypton.Toolkit
 
     internal static class PaletteApply
     {
+        /// <summary>Gives the control the text colour and font its palette sets, and repaints it.</summary>
+        internal static void ApplyText(Control control, PaletteContentText text)
+        {
+            if (!text.Color1.IsEmpty)
+            {
+                control.ForeColor = text.Color1;
+            }
+            if (text.Font != null)
+            {
+                control.Font = text.Font;
+            }
+            control.Invalidate();
+        }
+
         internal static Color First(params Color[] colors)
         {
             foreach (Color c in colors)
@@ -328,15 +342,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         private void ApplyPalette()
         {
-            if (!StateCommon.ShortText.Color1.IsEmpty)
-            {
-                ForeColor = StateCommon.ShortText.Color1;
-            }
-            if (StateCommon.ShortText.Font != null)
-            {
-                Font = StateCommon.ShortText.Font;
-            }
-            Invalidate();
+            PaletteApply.ApplyText(this, StateCommon.ShortText);
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -375,15 +381,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
         private void ApplyPalette()
         {
-            if (!StateCommon.ShortText.Color1.IsEmpty)
-            {
-                ForeColor = StateCommon.ShortText.Color1;
-            }
-            if (StateCommon.ShortText.Font != null)
-            {
-                Font = StateCommon.ShortText.Font;
-            }
-            Invalidate();
+            PaletteApply.ApplyText(this, StateCommon.ShortText);
         }
 
         protected override void OnPaint(PaintEventArgs e)
