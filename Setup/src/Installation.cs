@@ -5,18 +5,17 @@ namespace Setup
 {
     public static class Installation
     {
-        /// <summary>The label's application data folder (created on first use).</summary>
-        public static string AppData
+        private static readonly Lazy<string> appData = new Lazy<string>(() =>
         {
-            get
-            {
-                string folder = LabelSetup.Setting("AppData", Path.Combine(
-                    Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create),
-                    LabelSetup.LabelNameNoSpace));
-                Directory.CreateDirectory(folder);
-                return folder;
-            }
-        }
+            string folder = LabelSetup.Setting("AppData", Path.Combine(
+                Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create),
+                LabelSetup.LabelNameNoSpace));
+            Directory.CreateDirectory(folder);
+            return folder;
+        });
+
+        /// <summary>The label's application data folder, found and created once, on first use.</summary>
+        public static string AppData => appData.Value;
 
         /// <summary>The folder the program's files are installed in.</summary>
         public static string ProgramPath => AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
