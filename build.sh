@@ -3,7 +3,7 @@
 # On a fresh machine it first installs what is missing (Mono, Xvfb, gcc) with apt-get.
 set -euo pipefail
 cd "$(dirname "$0")"
-ROOT="$PWD"
+ROOT="$(pwd -P)"
 BIN="$ROOT/build/bin"
 
 need=()

@@ -4,12 +4,12 @@
 # and stops it again when the GUI program ends; the GUI program starts the service itself. Run as root (the
 # administrator path); here with a display, e.g. under xvfb-run. Usage: bash start.sh [args]
 set -euo pipefail
-BIN="$(cd "$(dirname "$0")" && pwd)/build/bin"
+BIN="$(cd "$(dirname "$0")" && pwd -P)/build/bin"
 [ -f "$BIN/Security.exe" ] || bash "$(dirname "$0")/build.sh" --no-test
 cd "$BIN"
 export MONO_IOMAP=all
 # The program's temporary folder, as Windows always gives one (TEMP; Mono's GetTempPath reads TMPDIR).
-export TEMP="$BIN/../tmp" TMPDIR="$BIN/../tmp/"
+export TEMP="$(dirname "$BIN")/tmp" TMPDIR="$(dirname "$BIN")/tmp/"
 mkdir -p "$TEMP"
 mono backoffice.exe > backoffice.log 2>&1 &
 backoffice=$!

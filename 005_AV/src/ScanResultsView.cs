@@ -327,7 +327,16 @@ public sealed class ScanResultsView : UserControl
             }
             // Duration is measured up to the moment this runs, so a later call shows a longer time
             // for the same scan.
-            durationLabel.Text = (DateTime.Now - GetMainForm().ScanInProgressPanel.GetStartTime()).ToString(StringTable.GetString(679449959));
+            // Kept in its own try too: a duration format that fails leaves the label's text and
+            // the rest of the refresh runs.
+            try
+            {
+                durationLabel.Text = (DateTime.Now - GetMainForm().ScanInProgressPanel.GetStartTime()).ToString(StringTable.GetString(679449959));
+            }
+            catch (Exception ex)
+            {
+                Logger.AppendLine(StringTable.GetString(679421411) + ex.StackTrace, string.Empty, false);
+            }
             foundCountLabel.Text = Convert.ToString(Global.Proxy.FoundIssues.Count);
             // After a clean the rows stay and only their action column is updated, by
             // FinishCleanDialog.

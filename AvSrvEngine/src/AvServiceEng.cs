@@ -28,6 +28,11 @@ namespace AvSrvEngine
         private AlwaysAllowed _alwaysAllowed;
         private SavapiHelper.SavapiState _state;
         private volatile bool _abortRequested;
+        /// <summary>
+        /// Per-file progress goes to the clients no more often than this: a client takes its
+        /// messages one at a time, and detections and state changes must not wait behind them.
+        /// </summary>
+        private static readonly TimeSpan ProgressInterval = TimeSpan.FromMilliseconds(200);
         /// <summary>The last completed scan's history file in the history folder.</summary>
         private string _lastHistoryPath;
 
@@ -46,6 +51,7 @@ namespace AvSrvEngine
             }
             _alwaysAllowed = AlwaysAllowed.Load(null);
             _state = EngineState;
+            RecordEngineVersions();
             if (Savapi.IsOnAccessInitialized && Convert.ToBoolean(_settings.Get("ApEnabled", "True")))
                 Savapi.OnAccessStartScan();
         }
@@ -106,9 +112,24 @@ namespace AvSrvEngine
             Answer(callback => callback.OnAvStateChanged(_state));
         }
 
+        /// <summary>
+        /// A client says ShuttingDown when it has closed its scan: when no scan runs, every client
+        /// hears the engine state again.
+        /// </summary>
         public void SetStateToService(SavapiHelper.SavapiState state)
         {
             _state = state;
+            if (state == SavapiHelper.SavapiState.ShuttingDown && Monitor.TryEnter(_scanLock))
+            {
+                try
+                {
+                    SetState(EngineState);
+                }
+                finally
+                {
+                    Monitor.Exit(_scanLock);
+                }
+            }
         }
 
         public void GetOptions()
@@ -198,11 +219,17 @@ namespace AvSrvEngine
                     List<string> files = CollectFiles(folders);
                     using (Scanner scanner = Savapi.CreateScanner())
                     {
+                        DateTime lastProgress = DateTime.MinValue;
                         for (int i = 0; i < files.Count && !_abortRequested; i++)
                         {
                             string file = files[i];
                             int scannedSoFar = i;
-                            Broadcast(callback => callback.OnAvPreScan(new PreScanFileData { FileDetails = new FileDetails { Name = file }, ScannedSoFar = scannedSoFar }));
+                            bool reportProgress = DateTime.UtcNow - lastProgress >= ProgressInterval || i == files.Count - 1;
+                            if (reportProgress)
+                            {
+                                lastProgress = DateTime.UtcNow;
+                                Broadcast(callback => callback.OnAvPreScan(new PreScanFileData { FileDetails = new FileDetails { Name = file }, ScannedSoFar = scannedSoFar }));
+                            }
                             string malwareName;
                             try
                             {
@@ -223,7 +250,8 @@ namespace AvSrvEngine
                                 Console.Error.WriteLine(file + ": " + ex.Message);
                             }
                             historyFile.TotalScanned = i + 1;
-                            Broadcast(callback => callback.OnAvReportProgress(file, (scannedSoFar + 1) * 100 / files.Count));
+                            if (reportProgress)
+                                Broadcast(callback => callback.OnAvReportProgress(file, (scannedSoFar + 1) * 100 / files.Count));
                         }
                     }
                     if (!_abortRequested)
@@ -450,6 +478,7 @@ namespace AvSrvEngine
             {
                 File.WriteAllText(LockFilePath, string.Empty);
                 Savapi.ReloadEngine();
+                RecordEngineVersions();
             }
             catch (Exception ex)
             {
@@ -460,6 +489,27 @@ namespace AvSrvEngine
                 FileOperation.SilentDelete(LockFilePath);
             }
             Broadcast(callback => callback.OnEngineReloaded());
+        }
+
+        /// <summary>
+        /// Records the versions the engine reports (Savapi.EngineVersion: engine, engine pack and
+        /// definitions, one "name: version" line each) as the SavapiEngineVersion and VdfVersion settings.
+        /// </summary>
+        private void RecordEngineVersions()
+        {
+            if (!Savapi.IsInitialized)
+                return;
+            try
+            {
+                string[] versions = Savapi.EngineVersion.Split(new[] { Environment.NewLine }, StringSplitOptions.None)
+                    .Select(line => line.Substring(line.LastIndexOf(' ') + 1)).ToArray();
+                _settings.Set("SavapiEngineVersion", versions[0], true);
+                _settings.Set("VdfVersion", versions[2]);
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("Engine versions not recorded: " + ex.Message);
+            }
         }
 
         /// <summary>One path a line; empty lines are skipped.</summary>

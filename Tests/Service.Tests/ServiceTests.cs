@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using AvSrvEngine;
 using Helper;
@@ -60,7 +61,10 @@ namespace Service.Tests
             return path;
         }
 
-        /// <summary>Scans the test folder; whileScanning runs once the first file is being scanned.</summary>
+        /// <summary>
+        /// Scans the test folder until the client hears the scan's end and then the engine state
+        /// (Ready); whileScanning runs once the first file is being scanned.
+        /// </summary>
         List<FileStatusData> Scan(out SavapiHelper.SavapiState endState, Action whileScanning = null)
         {
             var reports = new List<FileStatusData>();
@@ -72,10 +76,9 @@ namespace Service.Tests
             AvServiceProxy.SavapiChangedStateDelegate onState = state =>
             {
                 if (state == SavapiHelper.SavapiState.ScanCompleted || state == SavapiHelper.SavapiState.ScanCancelled)
-                {
                     end = state;
+                else if (end != SavapiHelper.SavapiState.NotInitiated && state == SavapiHelper.SavapiState.Ready)
                     ended.Set();
-                }
             };
             Global.Proxy.PreScan += onPreScan;
             Global.Proxy.ReportFileStatusData += onReport;
@@ -114,6 +117,9 @@ namespace Service.Tests
             HistoryFile last = HistoryFile.Load(AvServiceEng.LastScanHistoryFilePath);
             Assert.Equal(2, last.TotalScanned);
             Assert.Equal(1, last.FoundCount);
+            // The definitions version the engine reports: the version line of its definitions file.
+            string definitions = File.ReadLines(Path.Combine("Security", "MotifLib", "definitions.vdf")).Single(line => line.StartsWith("version "));
+            Assert.Equal(new Version(definitions.Substring("version ".Length)), last.DefinitionsVersion);
             Assert.Contains(new History(SavapiHelper.HistoryFolder).LoadFiles(), scan => scan.TimeStarted == last.TimeStarted);
         }
 
@@ -135,23 +141,51 @@ namespace Service.Tests
         }
 
         [Fact]
-        public void AbortScanEndsTheScanAsCancelled()
+        public void AbortScanEndsTheScanAsCancelledPromptly()
         {
             // The engine waits at a named pipe until something writes to it, so the scan is held
             // at that file until the abort has reached the service (the request/reply call after
-            // it returns once the service has taken the calls before it).
-            string pipe = Path.Combine(_folder, "pipe");
+            // it returns once the service has taken the calls before it). The pipe lies in a
+            // subfolder, scanned after the many files beside it: their progress must not delay the
+            // cancellation.
+            for (int i = 0; i < 1000; i++)
+                Write("file" + i + ".txt", "clean");
+            string pipe = Path.Combine(Directory.CreateDirectory(Path.Combine(_folder, "sub")).FullName, "pipe");
             Process.Start("mkfifo", pipe).WaitForExit();
 
             SavapiHelper.SavapiState endState;
+            var sinceRelease = new Stopwatch();
             Scan(out endState, () =>
             {
                 Global.Proxy.AbortScan();
                 Assert.False(Global.Proxy.IsUpdateActive);
                 File.OpenWrite(pipe).Dispose();
+                sinceRelease.Start();
             });
 
             Assert.Equal(SavapiHelper.SavapiState.ScanCancelled, endState);
+            Assert.True(sinceRelease.Elapsed < TimeSpan.FromSeconds(10), "cancelled after " + sinceRelease.Elapsed);
+        }
+
+        [Fact]
+        public void ClientSayingShuttingDownHearsTheEngineState()
+        {
+            var ready = new ManualResetEventSlim();
+            AvServiceProxy.SavapiChangedStateDelegate onState = state =>
+            {
+                if (state == SavapiHelper.SavapiState.Ready)
+                    ready.Set();
+            };
+            Global.Proxy.SavapiChangedState += onState;
+            try
+            {
+                Global.Proxy.SetState(SavapiHelper.SavapiState.ShuttingDown);
+                Assert.True(ready.Wait(Timeout), "no engine state after ShuttingDown");
+            }
+            finally
+            {
+                Global.Proxy.SavapiChangedState -= onState;
+            }
         }
 
         [Fact]
