@@ -6,15 +6,16 @@ public abstract partial class CleanupTask
    public enum OperationKind
    {
       Delete,
-      Clean,
       Unregister,
       Disable,
       Restore,
-      Junk,
-      File,
-      Extension,
-      RegistryValue,
-      Badware
+      // File lists are deleted, registry value lists unregistered.
+      Junk = Delete,
+      File = Delete,
+      Extension = Delete,
+      Clean = Unregister,
+      RegistryValue = Unregister,
+      Badware = Unregister
    }
 
    public enum SourceKind
