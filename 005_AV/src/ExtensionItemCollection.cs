@@ -87,6 +87,27 @@ public sealed class ExtensionItemCollection : Collection<GLItem>
         RaiseChanged();
     }
 
+    /// <summary>
+    /// Add, Remove and Clear of the base collection report the change like ClearAll, so the list
+    /// repaints.</summary>
+    protected override void InsertItem(int index, GLItem item)
+    {
+        base.InsertItem(index, item);
+        RaiseChanged();
+    }
+
+    protected override void RemoveItem(int index)
+    {
+        base.RemoveItem(index);
+        RaiseChanged();
+    }
+
+    protected override void ClearItems()
+    {
+        base.ClearItems();
+        RaiseChanged();
+    }
+
     protected void RaiseChanged()
     {
         if (_listItemChanged != null)

@@ -36,7 +36,7 @@ namespace AV.ListView
         /// <summary>Raised after a click on a row, with the row index and the column index.</summary>
         public event ItemClickedEventHandler ItemClicked;
 
-        /// <summary>Raised when the selection changes, with the selected row index, or -1 when none is selected.</summary>
+        /// <summary>Raised when the selection changes, with the selected row index, or -1 when none is selected; in a list that is not Selectable, on each click on a row, with that row.</summary>
         public event EventHandler<SelectionChangedEventArgs> SelectedIndexChanged;
 
         public GlacialList()
@@ -565,10 +565,16 @@ namespace AV.ListView
 
         #region Mouse and keyboard
 
+        /// <summary>MouseDown is raised after the click is handled, so its handlers see the toggled check box.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            base.OnMouseDown(e);
             Focus();
+            HandleMouseDown(e);
+            base.OnMouseDown(e);
+        }
+
+        private void HandleMouseDown(MouseEventArgs e)
+        {
             if (e.Button != MouseButtons.Left)
             {
                 return;
@@ -608,6 +614,11 @@ namespace AV.ListView
             if (Selectable)
             {
                 Select(item, row, column, AllowMultiselect && (ModifierKeys & Keys.Control) != 0);
+            }
+            else
+            {
+                // A list whose rows are not shown selected still reports the clicked row.
+                OnSelectedIndexChanged(new SelectionChangedEventArgs(row, column));
             }
             if (ItemClicked != null)
             {

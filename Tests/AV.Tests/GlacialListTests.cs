@@ -45,10 +45,13 @@ public class GlacialListTests
         list.ItemChangedEvent += (s, e) => { kinds.Add(e.GetOwner()); if (e.GetOwner() == ItemChangeKind.END) reported = e.GetItem(); };
         int clickedRow = -2;
         list.ItemClicked += (s, e) => clickedRow = e.GetFirstValue();
+        bool checkedInMouseDown = false;
+        list.MouseDown += (s, e) => checkedInMouseDown = GlacialListExtensions.IsChecked(second);
 
         // Row 1 spans y 46..70 under the 22 px header; its check box sits 4 px into column 0.
         list.Press(8, 58);
 
+        Assert.True(checkedInMouseDown);
         Assert.True(GlacialListExtensions.IsChecked(second));
         Assert.Contains(ItemChangeKind.SubItemChanged, kinds);
         Assert.Same(second, reported);
@@ -59,6 +62,27 @@ public class GlacialListTests
         list.Press(8, 58);
         Assert.False(GlacialListExtensions.IsChecked(second));
         Assert.Equal(0, GlacialListExtensions.CountChecked(list));
+    }
+
+    [Fact]
+    public void ItemsChangesAreReportedAndNonSelectableListReportsClickedRow()
+    {
+        ClickableList list = NewList();
+        list.Selectable = false;
+        int changes = 0;
+        list.ItemChangedEvent += (s, e) => changes += e.GetOwner() == ItemChangeKind.DataChanged ? 1 : 0;
+        GLItem first = Row("a", "x", 1, "1");
+        list.Items.Add(first);
+        list.Items.Add(Row("b", "y", 2, "2"));
+        int selected = -2;
+        list.SelectedIndexChanged += (s, e) => selected = e.GetFirstValue();
+
+        list.Press(150, 58);
+
+        Assert.Equal(1, selected);
+        list.Items.Remove(first);
+        list.Items.Clear();
+        Assert.Equal(4, changes);
     }
 
     [Fact]
