@@ -32,22 +32,22 @@ namespace Helper {
         /// <summary>
         /// Product link buy, used a lot when something is expired
         /// </summary>
-        public static string BuyLink;
+        public static string BuyLink = LabelSetup.BuyLink;
 
         /// <summary>
         /// Used to link about us page
         /// </summary>
-        public static string AboutUs;
+        public static string AboutUs = LabelSetup.AboutUs;
 
         /// <summary>
         /// Used to link support page
         /// </summary>
-        public static string Support;
+        public static string Support = LabelSetup.Support;
 
         /// <summary>
         /// Used to link product site
         /// </summary>
-        public static string MainProductPage;
+        public static string MainProductPage = LabelSetup.MainProductPage;
 
         /// <summary>
         /// When isntaller run ask for the name that have to show in title  

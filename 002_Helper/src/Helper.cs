@@ -166,7 +166,7 @@ namespace Helper
             }
             catch (Exception ex)
             {
-                Logger.AppendLine(ex.Message, "GotoWeb", true);
+                Logger.AppendLine(url + ": " + ex.Message, "GotoWeb", true);
             }
         }
 
