@@ -2,8 +2,8 @@
 // that Bo.Registration, Bo.Reviver and Bo.AdditionalStats post to). It listens on loopback and
 // refuses every licence request, each in the form the caller parses: the key check gets a signed
 // refusal, the machine check and the activation "FALSE", the expiry query no date, the
-// arrangement request no arrangement. Crash reports are accepted. It makes no key and lets no
-// start pass the licence check.
+// arrangement request no arrangement, the engine licence file request (LicenseLink) a 403. Crash
+// reports are accepted. It makes no key and lets no start pass the licence check.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -47,6 +47,14 @@ namespace BackofficeStub
                 catch (Exception)
                 {
                     return;
+                }
+                if (context.Request.Url.AbsolutePath == new Uri(Setup.LabelSetup.LicenseLink).AbsolutePath)
+                {
+                    // The engine licence file (Helper.DownloadAndInstallNewLicense): refused, no file.
+                    Console.WriteLine("{0} -> 403", context.Request.Url.PathAndQuery);
+                    context.Response.StatusCode = 403;
+                    context.Response.Close();
+                    continue;
                 }
                 try
                 {
