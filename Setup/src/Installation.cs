@@ -11,10 +11,10 @@ namespace Setup
                 Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData, Environment.SpecialFolderOption.Create),
                 LabelSetup.LabelNameNoSpace));
             Directory.CreateDirectory(folder);
-            return folder;
+            return folder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         });
 
-        /// <summary>The label's application data folder, found and created once, on first use.</summary>
+        /// <summary>The label's application data folder, found and created once, on first use; it ends with a directory separator.</summary>
         public static string AppData => appData.Value;
 
         /// <summary>The folder the program's files are installed in.</summary>
