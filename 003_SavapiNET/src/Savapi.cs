@@ -39,10 +39,10 @@ namespace SavapiNET
         /// </summary>
         private static string AppDataPath = Savapi.GetAppDataPath();
         /// <summary>
-        /// No separator is inserted between the registry path and the label name, so the stored
-        /// path must end with a backslash.
+        /// The registry path, the label name and MotifLib joined; without a registered path it is
+        /// relative to the working directory.
         /// </summary>
-        private static string _savapiSdkBinPath = String.Format(@"{0}{1}\MotifLib", ApplicationDataPath, Setup.LabelSetup.LabelName);
+        private static string _savapiSdkBinPath = Path.Combine(ApplicationDataPath, Setup.LabelSetup.LabelName, "MotifLib");
         private static IntPtr savapiModuleHandle = IntPtr.Zero;
         internal static SavapiGlobalOptions globalOptions = new SavapiGlobalOptions();
 

@@ -471,7 +471,10 @@ namespace AvSrvEngine
             }
         }
 
-        /// <summary>The engine folder's files are locked (LockFilePath) while the engine reloads them.</summary>
+        /// <summary>
+        /// The engine folder's files are locked (LockFilePath) while the engine reloads them; every
+        /// client then gets the options, as GetOptions answers, with the versions recorded.
+        /// </summary>
         public void ReloadEngine()
         {
             try
@@ -479,6 +482,7 @@ namespace AvSrvEngine
                 File.WriteAllText(LockFilePath, string.Empty);
                 Savapi.ReloadEngine();
                 RecordEngineVersions();
+                Broadcast(callback => callback.OnOptionsLoaded(_settings.ToString()));
             }
             catch (Exception ex)
             {

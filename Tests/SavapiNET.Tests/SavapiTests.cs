@@ -56,6 +56,36 @@ namespace SavapiNET.Tests
         }
 
         [Fact]
+        public void ReloadEngineTakesTheChangedDefinitions()
+        {
+            string definitions = Path.Combine(Savapi.SavapiSdkBinPath, "definitions.vdf");
+            string original = File.ReadAllText(definitions);
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "SECURITY-UPDATE-" + "TEST-SIGNATURE-0F7A2C");
+            Savapi.Initialize(1);
+            try
+            {
+                string malwareName;
+                using (Scanner scanner = Savapi.CreateScanner())
+                    Assert.False(scanner.ScanFile(file, out malwareName));
+
+                // The update server stand-in's newer definitions, laid out beside the tests by the build.
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates", "definitions.vdf"), definitions, true);
+                Savapi.ReloadEngine();
+
+                using (Scanner scanner = Savapi.CreateScanner())
+                    Assert.True(scanner.ScanFile(file, out malwareName));
+                Assert.Equal("Security-Update-Test-Signature", malwareName);
+            }
+            finally
+            {
+                Savapi.Uninitialize();
+                File.WriteAllText(definitions, original);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void InitializeFailsWhenEngineFolderHoldsNoEngine()
         {
             string engineFolder = Savapi.SavapiSdkBinPath;
