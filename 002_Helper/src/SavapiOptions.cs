@@ -104,10 +104,7 @@ namespace Helper
             settings.Add("QuarantineDirectory", SavapiHelper.QuarantineFolder);
             settings.Add("HistoryDirectory", SavapiHelper.HistoryFolder);
             settings.Add("ApEnabled", true);
-            // The folder sits at the root of the system drive. If the system directory is
-            // C:\Windows\System32, the root is C:\ and the folder name is appended to it. Mono has
-            // no system directory (it is empty), and the separator alone gives the file system root.
-            settings.Add("TempDir", System.IO.Path.Combine( Directory.GetDirectoryRoot( Environment.SystemDirectory + System.IO.Path.DirectorySeparatorChar ), @"DRAVOTECTemp_{90DA60E8-0D54-4BE9-91F4-2467948657E2}" ));
+            settings.Add("TempDir", SavapiHelper.TempFolder);
         }
 
         /// <summary>

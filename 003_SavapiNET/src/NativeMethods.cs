@@ -64,6 +64,16 @@ namespace SavapiNET
         [DllImport(SavapiDll, CallingConvention = CallingConvention.Cdecl)]
         internal static extern Status SAVAPI_scan(IntPtr savapi_fd, string fileName, out int infected, StringBuilder malwareName, int malwareNameSize);
 
+        /// <summary>
+        /// Called by the engine for each infected file an instance finds on access, with the name
+        /// of the malware found.
+        /// </summary>
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        internal delegate int FileStatusCallback(string fileName, string malwareName, IntPtr userData);
+
+        [DllImport(SavapiDll, CallingConvention = CallingConvention.Cdecl)]
+        internal static extern Status SAVAPI_set_file_status_callback(IntPtr savapi_fd, FileStatusCallback callback, IntPtr userData);
+
         #endregion
 
         #region protection cloud

@@ -19,6 +19,11 @@ namespace SavapiNET
         /// </summary>
         private readonly bool ownsInstance;
         private Options options;
+        /// <summary>
+        /// Kept in a field so the delegate handed to native code is not garbage-collected while the
+        /// engine can still call it.
+        /// </summary>
+        private NativeMethods.FileStatusCallback fileStatusCallback;
 
         public Scanner()
         {
@@ -63,6 +68,20 @@ namespace SavapiNET
             }
             malwareName = infected != 0 ? name.ToString() : null;
             return infected != 0;
+        }
+
+        /// <summary>
+        /// Has the engine report each infected file this instance finds on access, with the name of
+        /// the malware found. Called on the engine's thread.
+        /// </summary>
+        public void SetFileStatusCallback(Action<string, string> onInfected)
+        {
+            fileStatusCallback = (fileName, malwareName, userData) =>
+            {
+                onInfected(fileName, malwareName);
+                return 0;
+            };
+            Savapi.CheckResult(NativeMethods.SAVAPI_set_file_status_callback(savapi_fd, fileStatusCallback, IntPtr.Zero));
         }
 
         public void Dispose()

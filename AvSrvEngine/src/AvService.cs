@@ -36,6 +36,7 @@ namespace AvSrvEngine
         {
             try
             {
+                Savapi.OnAccessScannerInitCallback += OnAccessScannerInit;
                 Savapi.Initialize(ProductId, ProtectionCloud.Disabled, OnAccessScan.Enabled);
                 Savapi.OnAccessCreateScanners();
             }
@@ -51,6 +52,17 @@ namespace AvSrvEngine
             _host.Open();
             File.WriteAllText(AvServiceEng.StatusFilePath, Process.GetCurrentProcess().Id.ToString());
             Console.WriteLine(ServiceName + " started, engine state " + _engine.EngineState);
+        }
+
+        /// <summary>
+        /// Attaches a scanner to each on-access instance of the engine; the engine reports each
+        /// infected file through it, and the detection goes to the tray (ReportOnAccessDetection).
+        /// Detections before the engine endpoint exists are not reported.
+        /// </summary>
+        private void OnAccessScannerInit(object sender, OnAccessInstanceEventArgs args)
+        {
+            args.scanner = new Scanner(ref args.savapi_fd);
+            args.scanner.SetFileStatusCallback((file, malwareName) => _engine?.ReportOnAccessDetection(file, malwareName));
         }
 
         protected override void OnStop()

@@ -63,6 +63,12 @@ namespace AvSrvEngine
 
         private string HistoryDirectory => _settings.Get("HistoryDirectory", SavapiHelper.HistoryFolder);
 
+        /// <summary>
+        /// The folder the tray takes on-access detections from: the TempDir setting's folder named
+        /// after the label.
+        /// </summary>
+        private string DetectionsDirectory => Path.Combine(_settings.Get("TempDir", SavapiHelper.TempFolder), LabelSetup.LabelNameNoSpace);
+
         private static IServiceCallback Caller => OperationContext.Current.GetCallbackChannel<IServiceCallback>();
 
         /// <summary>Answers the caller; sends to clients go one at a time.</summary>
@@ -394,6 +400,35 @@ namespace AvSrvEngine
             {
                 Console.Error.WriteLine("Clean " + data.FileDetails.Name + ": " + ex.Message);
                 data.CleanResult = SavapiHelper.CleanAction.None;
+            }
+        }
+
+        /// <summary>
+        /// Writes an on-access detection as one file in the detections folder, which the tray
+        /// reads (FileStatusData.Deserialize) and deletes. The file is written beside that folder
+        /// and then moved in, so the tray never reads it half written.
+        /// </summary>
+        internal void ReportOnAccessDetection(string file, string malwareName)
+        {
+            try
+            {
+                string folder = DetectionsDirectory, name = Guid.NewGuid().ToString("N");
+                Directory.CreateDirectory(folder);
+                string written = Path.Combine(Path.GetDirectoryName(folder), name);
+                // The engine names the malware only; it tells no kind of threat.
+                SerializeValues(written, new List<FileStatusData>
+                {
+                    new FileStatusData
+                    {
+                        FileDetails = new FileDetails { Name = file },
+                        MalwareInfo = new MalwareInfo { Name = malwareName, Type = string.Empty, Message = string.Empty },
+                    }
+                });
+                File.Move(written, Path.Combine(folder, name));
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("On-access detection " + file + ": " + ex.Message);
             }
         }
 

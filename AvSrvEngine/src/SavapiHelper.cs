@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -54,6 +55,15 @@ namespace AvSrvEngine
         public static string QuarantineFolder => Path.Combine(Installation.AppData, "Quarantine");
 
         public static string HistoryFolder => Path.Combine(Installation.AppData, "History");
+
+        /// <summary>
+        /// The default of the TempDir setting (the service writes on-access detections in its
+        /// label-named folder, where the tray reads them). The folder sits at the root of the
+        /// system drive. If the system directory is C:\Windows\System32, the root is C:\ and the
+        /// folder name is appended to it. Mono has no system directory (it is empty), and the
+        /// separator alone gives the file system root.
+        /// </summary>
+        public static string TempFolder => Path.Combine(Directory.GetDirectoryRoot(Environment.SystemDirectory + Path.DirectorySeparatorChar), @"DRAVOTECTemp_{90DA60E8-0D54-4BE9-91F4-2467948657E2}");
 
         /// <summary>The engine folder (engine library, definitions, key file, driver package).</summary>
         public static string MotifLibFolder => Savapi.SavapiSdkBinPath;

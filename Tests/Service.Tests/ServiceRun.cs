@@ -10,18 +10,22 @@ using Helper;
 namespace Service.Tests
 {
     /// <summary>
-    /// Points the label's data folder at a temporary folder and the service port at a free port,
-    /// in the environment the service program inherits, before any Setup type reads them: every
-    /// test class calls Init first, from a method that touches no Setup or Helper type (Mono may
+    /// Points the label's data folder at a temporary folder, the service port at a free port and
+    /// HOME (where the engine watches Downloads and Desktop on access) at a temporary folder, in
+    /// the environment the service program inherits, before any Setup type reads them: every test
+    /// class calls Init first, from a method that touches no Setup or Helper type (Mono may
     /// initialize the types a method uses when it compiles the method).
     /// </summary>
     internal static class ServiceEnvironment
     {
         public static readonly string AppData = Path.Combine(Path.GetTempPath(), "Service.Tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "Service.Tests-home-" + Guid.NewGuid().ToString("N"));
 
         static ServiceEnvironment()
         {
             Environment.SetEnvironmentVariable("SECURITY_AppData", AppData);
+            Directory.CreateDirectory(Home);
+            Environment.SetEnvironmentVariable("HOME", Home);
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             Environment.SetEnvironmentVariable("SECURITY_ServicePort", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());

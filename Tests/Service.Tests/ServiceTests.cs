@@ -123,6 +123,53 @@ namespace Service.Tests
             Assert.Contains(new History(SavapiHelper.HistoryFolder).LoadFiles(), scan => scan.TimeStarted == last.TimeStarted);
         }
 
+        /// <summary>Waits for the one detection file in the folder, reads it as the tray does and deletes it.</summary>
+        static FileStatusData TakeDetection(string folder)
+        {
+            var waited = Stopwatch.StartNew();
+            while (!(Directory.Exists(folder) && Directory.GetFiles(folder).Length > 0) && waited.Elapsed < Timeout)
+                Thread.Sleep(100);
+            string file = Assert.Single(Directory.GetFiles(folder));
+            FileStatusData data = FileStatusData.Deserialize(file);
+            File.Delete(file);
+            return data;
+        }
+
+        [Fact]
+        public void OnAccessDetectionInAWatchedFolderIsWrittenForTheTrayWhileProtectionIsOn()
+        {
+            // The engine takes the closed files one at a time in order: when the awaited detection
+            // is there, the clean file and the file written with protection off have been passed.
+            string downloads = Path.Combine(ServiceEnvironment.Home, "Downloads"), desktop = Path.Combine(ServiceEnvironment.Home, "Desktop");
+            string detections = Path.Combine(_folder, Setup.LabelSetup.LabelNameNoSpace);
+            Global.Settings.TempDir = _folder;
+            Global.Proxy.SetOptions(Global.Settings.Path);
+            Assert.False(Global.Proxy.IsUpdateActive);
+            try
+            {
+                File.WriteAllText(Path.Combine(downloads, "clean.txt"), "nothing to see here");
+                string infected = Path.Combine(downloads, "eicar.com");
+                File.WriteAllText(infected, TestSignature);
+                FileStatusData data = TakeDetection(detections);
+                Assert.Equal(infected, data.FileDetails.Name);
+                Assert.Equal("Eicar-Test-Signature", data.MalwareInfo.Name);
+
+                Global.Proxy.SetApEnable(false);
+                Assert.False(Global.Proxy.IsUpdateActive);
+                File.WriteAllText(Path.Combine(desktop, "off.com"), TestSignature);
+                Global.Proxy.SetApEnable(true);
+                Assert.False(Global.Proxy.IsUpdateActive);
+                infected = Path.Combine(desktop, "on.com");
+                File.WriteAllText(infected, TestSignature);
+                Assert.Equal(infected, TakeDetection(detections).FileDetails.Name);
+            }
+            finally
+            {
+                foreach (string file in Directory.GetFiles(downloads).Concat(Directory.GetFiles(desktop)))
+                    File.Delete(file);
+            }
+        }
+
         [Fact]
         public void AlwaysAllowedFileIsNotReported()
         {

@@ -6,18 +6,34 @@
  * definitions folder it is given (format: see that file); a scan reads the file and reports it
  * infected, with the signature's name, when it contains the bytes of a signature. The version
  * calls answer this library's versions and the version the definitions file carries.
- * Protection cloud and on-access init/start/stop succeed; nothing is intercepted. No engine key
- * file is read or needed. Paths may come Windows-style (backslashes); they are converted.
+ * Protection cloud init succeeds and does nothing. No engine key file is read or needed. Paths
+ * may come Windows-style (backslashes); they are converted.
+ *
+ * On-access scanning stands in for the engine's on-access driver as plainly as it can: there is
+ * one on-access instance, handed to the init callback by SAVAPI_OA_create_instances (and to the
+ * uninit callback at SAVAPI_OA_uninitialize). While on-access scanning is started, a thread
+ * watches this machine's Downloads and Desktop folders with inotify (not their subfolders; the
+ * folders as the shell32 stand-in finds them: its code is compiled in; made when missing, as
+ * Windows always has them) and scans each file closed after writing there with the loaded
+ * definitions; a detection is reported through the file status callback of that instance
+ * (SAVAPI_set_file_status_callback). Nothing is intercepted: the file stays where it is until
+ * the program deals with it.
  *
  * Built by build-native.sh as <output>/Security/MotifLib/savapi.dll; SavapiNET.dll.config maps
  * [DllImport("savapi")] to that file (Mono binds it when a caller is compiled, before
  * Savapi.Initialize preloads the same file with LoadLibrary).
  */
 #define _GNU_SOURCE
+#include <errno.h>
+#include <poll.h>
 #include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <unistd.h>
+#include <sys/inotify.h>
+#include <sys/stat.h>
+#include "../win32/shell32.c"
 
 typedef enum {
     SAVAPI_S_OK = 0,
@@ -61,6 +77,7 @@ typedef struct {
 
 typedef void (*SAVAPI_LOG_CALLBACK)(int level, const char *message, void *user_data);
 typedef int (*SAVAPI_OA_INSTANCE_CALLBACK)(void *savapi_fd);
+typedef int (*SAVAPI_FILE_STATUS_CALLBACK)(const char *file_name, const char *malware_name, void *user_data);
 
 typedef struct {
     char *name;
@@ -76,7 +93,8 @@ typedef struct {
 } definitions;
 
 typedef struct {
-    int unused;
+    SAVAPI_FILE_STATUS_CALLBACK file_status_callback;
+    void *user_data;
 } instance;
 
 static const SAVAPI_version library_version = { 5, 3, 0, 0 };
@@ -93,6 +111,12 @@ static char *extracted_names_file;
 static SAVAPI_LOG_CALLBACK log_callback;
 static int log_user_data;
 static SAVAPI_OA_INSTANCE_CALLBACK oa_init_callback, oa_uninit_callback;
+static instance *oa_instance;
+/* The on-access watcher: running while on-access scanning is started; a byte on wake[1] ends it. */
+static pthread_t watcher;
+static int watching, inotify_fd, wake[2];
+static char watched[2][4096];
+static int watched_wd[2];
 
 static void log_error(const char *message, const char *detail)
 {
@@ -355,6 +379,18 @@ SAVAPI_STATUS SAVAPI_release_instance(void *savapi_fd)
     return SAVAPI_S_OK;
 }
 
+/* The instance reports each infected file it finds on access through callback (file, malware
+   name, user_data); a null callback reports nothing. */
+SAVAPI_STATUS SAVAPI_set_file_status_callback(void *savapi_fd, SAVAPI_FILE_STATUS_CALLBACK callback, void *user_data)
+{
+    instance *fd = savapi_fd;
+    if (fd == NULL)
+        return SAVAPI_E_INVALID_PARAMETER;
+    fd->file_status_callback = callback;
+    fd->user_data = user_data;
+    return SAVAPI_S_OK;
+}
+
 /* SAVAPI_OPTION_EXPIRE: there is no key file, so no expiry to tell.
    SAVAPI_OPTION_MALWARE_NAMES_FILE: the file the last SAVAPI_extract_malware_names wrote. */
 SAVAPI_STATUS SAVAPI_get_string(void *savapi_fd, int option, char *value, int value_size)
@@ -449,27 +485,108 @@ SAVAPI_STATUS SAVAPI_OA_initialize(const SAVAPI_OA_INIT *init)
     return init == NULL ? SAVAPI_E_INVALID_PARAMETER : SAVAPI_S_OK;
 }
 
-/* No files are intercepted here, so no on-access instances are created and the callbacks are
-   only kept. */
+/* Creates the one on-access instance and hands it to the init callback. */
 SAVAPI_STATUS SAVAPI_OA_create_instances(SAVAPI_OA_INSTANCE_CALLBACK init_callback, SAVAPI_OA_INSTANCE_CALLBACK uninit_callback)
 {
+    SAVAPI_STATUS status = SAVAPI_create_instance((void **)&oa_instance);
+    if (status != SAVAPI_S_OK)
+        return status;
     oa_init_callback = init_callback;
     oa_uninit_callback = uninit_callback;
+    if (oa_init_callback != NULL)
+        oa_init_callback(oa_instance);
     return SAVAPI_S_OK;
 }
 
+/* Scans the file closed after writing in a watched folder and reports a detection through the
+   on-access instance. */
+static void scan_on_access(const char *folder, const char *name)
+{
+    char *path = path_in(folder, name), malware_name[256];
+    int infected = 0;
+    if (path != NULL && SAVAPI_scan(oa_instance, path, &infected, malware_name, sizeof malware_name) == SAVAPI_S_OK
+        && infected && oa_instance->file_status_callback != NULL)
+        oa_instance->file_status_callback(path, malware_name, oa_instance->user_data);
+    free(path);
+}
+
+static void *watch_folders(void *unused)
+{
+    char buffer[16384] __attribute__((aligned(__alignof__(struct inotify_event))));
+    struct pollfd fds[2] = { { inotify_fd, POLLIN, 0 }, { wake[0], POLLIN, 0 } };
+    (void)unused;
+    for (;;) {
+        ssize_t n;
+        char *p;
+        /* Interrupted (the runtime signals threads that have called into it): wait again. */
+        if (poll(fds, 2, -1) < 0) {
+            if (errno == EINTR)
+                continue;
+            break;
+        }
+        if (fds[1].revents & POLLIN)
+            break;
+        n = read(inotify_fd, buffer, sizeof buffer);
+        for (p = buffer; n > 0 && p < buffer + n; p += sizeof(struct inotify_event) + ((struct inotify_event *)p)->len) {
+            const struct inotify_event *event = (const struct inotify_event *)p;
+            int i = event->wd == watched_wd[0] ? 0 : event->wd == watched_wd[1] ? 1 : -1;
+            if (event->len && i >= 0)
+                scan_on_access(watched[i], event->name);
+        }
+    }
+    return NULL;
+}
+
+/* Starts watching the Downloads and Desktop folders; a missing one is made first (Windows always
+   has them). */
 SAVAPI_STATUS SAVAPI_OA_start_scan(void)
 {
+    int i;
+    if (oa_instance == NULL)
+        return SAVAPI_E_NOT_INITIALIZED;
+    if (watching)
+        return SAVAPI_S_OK;
+    inotify_fd = inotify_init1(IN_CLOEXEC);
+    if (inotify_fd < 0 || pipe(wake) != 0) {
+        if (inotify_fd >= 0)
+            close(inotify_fd);
+        return SAVAPI_E_READ;
+    }
+    user_dir("XDG_DOWNLOAD_DIR", "Downloads", watched[0], sizeof watched[0]);
+    user_dir("XDG_DESKTOP_DIR", "Desktop", watched[1], sizeof watched[1]);
+    for (i = 0; i < 2; i++) {
+        mkdir(watched[i], 0755);
+        watched_wd[i] = inotify_add_watch(inotify_fd, watched[i], IN_CLOSE_WRITE);
+    }
+    pthread_create(&watcher, NULL, watch_folders, NULL);
+    watching = 1;
     return SAVAPI_S_OK;
 }
 
+/* Stops watching; events not yet taken are dropped. */
 SAVAPI_STATUS SAVAPI_OA_stop_scan(void)
 {
+    if (!watching)
+        return SAVAPI_S_OK;
+    if (write(wake[1], "", 1) != 1)
+        return SAVAPI_E_WRITE;
+    pthread_join(watcher, NULL);
+    close(inotify_fd);
+    close(wake[0]);
+    close(wake[1]);
+    watching = 0;
     return SAVAPI_S_OK;
 }
 
 SAVAPI_STATUS SAVAPI_OA_uninitialize(void)
 {
+    SAVAPI_OA_stop_scan();
+    if (oa_instance != NULL) {
+        if (oa_uninit_callback != NULL)
+            oa_uninit_callback(oa_instance);
+        SAVAPI_release_instance(oa_instance);
+        oa_instance = NULL;
+    }
     oa_init_callback = oa_uninit_callback = NULL;
     return SAVAPI_S_OK;
 }
