@@ -260,12 +260,14 @@ namespace AvSrvEngine
                                 Broadcast(callback => callback.OnAvReportProgress(file, (scannedSoFar + 1) * 100 / files.Count));
                         }
                     }
+                    // A stopped scan is listed in the history too; the last scan's file is a completed scan's.
+                    historyFile.FoundCount = historyFile.IssueFiles.Count;
+                    historyFile.Duration = DateTime.Now - historyFile.TimeStarted;
+                    string historyPath = Path.Combine(HistoryDirectory, historyFile.TimeStarted.ToString("yyyyMMdd-HHmmss-fff") + HistoryFile.FileExtension);
+                    historyFile.Save(historyPath);
                     if (!_abortRequested)
                     {
-                        historyFile.FoundCount = historyFile.IssueFiles.Count;
-                        historyFile.Duration = DateTime.Now - historyFile.TimeStarted;
-                        _lastHistoryPath = Path.Combine(HistoryDirectory, historyFile.TimeStarted.ToString("yyyyMMdd-HHmmss-fff") + HistoryFile.FileExtension);
-                        historyFile.Save(_lastHistoryPath);
+                        _lastHistoryPath = historyPath;
                         historyFile.Save(LastScanHistoryFilePath);
                         scanned = true;
                     }

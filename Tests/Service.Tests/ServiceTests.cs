@@ -212,6 +212,8 @@ namespace Service.Tests
 
             Assert.Equal(SavapiHelper.SavapiState.ScanCancelled, endState);
             Assert.True(sinceRelease.Elapsed < TimeSpan.FromSeconds(10), "cancelled after " + sinceRelease.Elapsed);
+            // The stopped scan is in the history: it had taken every file, the pipe last.
+            Assert.Contains(new History(SavapiHelper.HistoryFolder).LoadFiles(), scan => scan.TotalScanned == 1001);
         }
 
         [Fact]
