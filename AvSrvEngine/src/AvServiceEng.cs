@@ -241,12 +241,7 @@ namespace AvSrvEngine
                             {
                                 if (scanner.ScanFile(file, out malwareName))
                                 {
-                                    // The engine names the malware only; it tells no kind of threat.
-                                    var data = new FileStatusData
-                                    {
-                                        FileDetails = new FileDetails { Name = file },
-                                        MalwareInfo = new MalwareInfo { Name = malwareName, Type = string.Empty, Message = string.Empty },
-                                    };
+                                    FileStatusData data = Detection(file, malwareName);
                                     historyFile.IssueFiles.Add(data);
                                     Broadcast(callback => callback.OnAvReportFileStatusData(data));
                                 }
@@ -417,21 +412,23 @@ namespace AvSrvEngine
                 string folder = DetectionsDirectory, name = Guid.NewGuid().ToString("N");
                 Directory.CreateDirectory(folder);
                 string written = Path.Combine(Path.GetDirectoryName(folder), name);
-                // The engine names the malware only; it tells no kind of threat.
-                SerializeValues(written, new List<FileStatusData>
-                {
-                    new FileStatusData
-                    {
-                        FileDetails = new FileDetails { Name = file },
-                        MalwareInfo = new MalwareInfo { Name = malwareName, Type = string.Empty, Message = string.Empty },
-                    }
-                });
+                SerializeValues(written, new List<FileStatusData> { Detection(file, malwareName) });
                 File.Move(written, Path.Combine(folder, name));
             }
             catch (Exception ex)
             {
                 Console.Error.WriteLine("On-access detection " + file + ": " + ex.Message);
             }
+        }
+
+        /// <summary>A detection of the engine's: it names the malware only and tells no kind of threat.</summary>
+        private static FileStatusData Detection(string file, string malwareName)
+        {
+            return new FileStatusData
+            {
+                FileDetails = new FileDetails { Name = file },
+                MalwareInfo = new MalwareInfo { Name = malwareName, Type = string.Empty, Message = string.Empty },
+            };
         }
 
         private void MoveToQuarantine(FileStatusData data)
