@@ -276,7 +276,7 @@ namespace AvSrvEngine
             }
         }
 
-        /// <summary>The files of the folders (or the files named), each once, always-allowed items left out.</summary>
+        /// <summary>The files of the folders (or the files named), each once, always-allowed items and the quarantine folder left out.</summary>
         private List<string> CollectFiles(List<string> folders)
         {
             bool scanAllFiles = Convert.ToBoolean(_settings.Get("ScanAllFiles", "True"));
@@ -284,6 +284,7 @@ namespace AvSrvEngine
             var extensions = extensionsText == null ? new Extensions() : new Extensions(extensionsText);
             var scannedExtensions = new HashSet<string>(extensions.Items.Where(ext => ext.Checked).Select(ext => ext.Name), StringComparer.OrdinalIgnoreCase);
 
+            string quarantine = Path.GetFullPath(QuarantineDirectory).TrimEnd(Path.DirectorySeparatorChar);
             var files = new List<string>();
             var pending = new Stack<string>();
             foreach (string folder in folders)
@@ -296,7 +297,7 @@ namespace AvSrvEngine
             while (pending.Count > 0 && !_abortRequested)
             {
                 string folder = pending.Pop();
-                if (IsAlwaysAllowed(folder))
+                if (IsAlwaysAllowed(folder) || string.Equals(Path.GetFullPath(folder).TrimEnd(Path.DirectorySeparatorChar), quarantine, StringComparison.OrdinalIgnoreCase))
                     continue;
                 try
                 {
@@ -515,6 +516,8 @@ namespace AvSrvEngine
             {
                 File.WriteAllText(LockFilePath, string.Empty);
                 Savapi.ReloadEngine();
+                // What a client saved to the settings file since it was read stays (the GUI records the update's date before it asks for the reload).
+                SetOptions(_settings.Path);
                 RecordEngineVersions();
                 Broadcast(callback => callback.OnOptionsLoaded(_settings.ToString()));
             }

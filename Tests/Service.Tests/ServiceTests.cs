@@ -188,32 +188,74 @@ namespace Service.Tests
         }
 
         [Fact]
+        public void ScanPassesOverAFifoAndLeavesOutTheQuarantineFolder()
+        {
+            // A FIFO is not read (reading it would wait for a writer for good); the quarantine
+            // folder keeps its files unchanged and is not scanned.
+            Process.Start("mkfifo", Path.Combine(_folder, "pipe")).WaitForExit();
+            string infected = Write("eicar.com", TestSignature);
+            string quarantine = Global.Settings.QuarantineDirectory;
+            Global.Settings.QuarantineDirectory = Directory.CreateDirectory(Path.Combine(_folder, "Quarantine")).FullName;
+            File.WriteAllText(Path.Combine(Global.Settings.QuarantineDirectory, "quarantined"), TestSignature);
+            Global.Proxy.SetOptions(Global.Settings.Path);
+            try
+            {
+                SavapiHelper.SavapiState endState;
+                Assert.Equal(infected, Assert.Single(Scan(out endState)).FileDetails.Name);
+                Assert.Equal(SavapiHelper.SavapiState.ScanCompleted, endState);
+            }
+            finally
+            {
+                Global.Settings.QuarantineDirectory = quarantine;
+                Global.Proxy.SetOptions(Global.Settings.Path);
+            }
+        }
+
+        [Fact]
         public void AbortScanEndsTheScanAsCancelledPromptly()
         {
-            // The engine waits at a named pipe until something writes to it, so the scan is held
-            // at that file until the abort has reached the service (the request/reply call after
-            // it returns once the service has taken the calls before it). The pipe lies in a
-            // subfolder, scanned after the many files beside it: their progress must not delay the
-            // cancellation.
-            for (int i = 0; i < 1000; i++)
-                Write("file" + i + ".txt", "clean");
-            string pipe = Path.Combine(Directory.CreateDirectory(Path.Combine(_folder, "sub")).FullName, "pipe");
-            Process.Start("mkfifo", pipe).WaitForExit();
+            // Aborted when the first file is being scanned: the many files after it must not be
+            // scanned, nor their progress delay the cancellation.
+            const int count = 20000;
+            Process.Start(new ProcessStartInfo("sh", "-c 'seq -f file%g.txt " + count + " | xargs touch'") { WorkingDirectory = _folder, UseShellExecute = false }).WaitForExit();
 
             SavapiHelper.SavapiState endState;
-            var sinceRelease = new Stopwatch();
+            var sinceAbort = new Stopwatch();
             Scan(out endState, () =>
             {
                 Global.Proxy.AbortScan();
-                Assert.False(Global.Proxy.IsUpdateActive);
-                File.OpenWrite(pipe).Dispose();
-                sinceRelease.Start();
+                sinceAbort.Start();
             });
 
             Assert.Equal(SavapiHelper.SavapiState.ScanCancelled, endState);
-            Assert.True(sinceRelease.Elapsed < TimeSpan.FromSeconds(10), "cancelled after " + sinceRelease.Elapsed);
-            // The stopped scan is in the history: it had taken every file, the pipe last.
-            Assert.Contains(new History(SavapiHelper.HistoryFolder).LoadFiles(), scan => scan.TotalScanned == 1001);
+            Assert.True(sinceAbort.Elapsed < TimeSpan.FromSeconds(10), "cancelled after " + sinceAbort.Elapsed);
+            // The stopped scan is in the history with the files it had taken.
+            Assert.Contains(new History(SavapiHelper.HistoryFolder).LoadFiles(), scan => scan.TotalScanned > 0 && scan.TotalScanned < count);
+        }
+
+        [Fact]
+        public void ReloadEngineKeepsWhatAClientSavedToTheSettingsFileBeforeIt()
+        {
+            // As UpdateProgressForm records the update's date and then asks for the reload.
+            string date = DateTime.Now.ToBinary().ToString();
+            var saved = new Settings(Global.Settings.Path);
+            saved.Load();
+            saved.Set("UpdateDate", date);
+            var reloaded = new ManualResetEventSlim();
+            Action onReloaded = () => reloaded.Set();
+            Global.Proxy.EngineReloaded += onReloaded;
+            try
+            {
+                Global.Proxy.ReloadEngine();
+                Assert.True(reloaded.Wait(Timeout), "the engine did not reload");
+            }
+            finally
+            {
+                Global.Proxy.EngineReloaded -= onReloaded;
+            }
+            var after = new Settings(Global.Settings.Path);
+            after.Load();
+            Assert.Equal(date, after.Get("UpdateDate"));
         }
 
         [Fact]

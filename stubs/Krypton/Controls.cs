@@ -92,8 +92,10 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonWrapLabel : Label, VisualControlBase
     {
+        /// <summary>Sizes itself to its text unless the designer sets AutoSize = false, as the toolkit's wrap label does.</summary>
         public KryptonWrapLabel()
         {
+            AutoSize = true;
             StateCommon = new PaletteWrapLabel(ApplyPalette);
         }
 

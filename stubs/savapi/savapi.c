@@ -4,7 +4,10 @@
  *
  * At initialize and at every reload it loads the plain definitions file definitions.vdf from the
  * definitions folder it is given (format: see that file); a scan reads the file and reports it
- * infected, with the signature's name, when it contains the bytes of a signature. The version
+ * infected, with the signature's name, when it contains the bytes of a signature. Only regular
+ * files of disk file systems are read, opened so that no read waits; anything else (a device,
+ * FIFO or socket, a file of proc, sysfs and the like), which a Windows drive's folders never hold,
+ * is reported clean. The version
  * calls answer this library's versions and the version the definitions file carries.
  * Protection cloud init succeeds and does nothing. No engine key file is read or needed. Paths
  * may come Windows-style (backslashes); they are converted.
@@ -25,14 +28,17 @@
  */
 #define _GNU_SOURCE
 #include <errno.h>
+#include <fcntl.h>
 #include <poll.h>
 #include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 #include <unistd.h>
+#include <linux/magic.h>
 #include <sys/inotify.h>
 #include <sys/stat.h>
+#include <sys/vfs.h>
 #include "../win32/shell32.c"
 
 typedef enum {
@@ -442,31 +448,53 @@ static SAVAPI_STATUS scan_file(FILE *f, const definitions *defs, const signature
     return status;
 }
 
+/*
+ * True for what an engine on Windows never meets in a drive's folders: a file that is not a
+ * regular file (device, FIFO, socket) or one on a kernel pseudo file system. It is not read.
+ */
+static int not_a_disk_file(const struct stat *st, const struct statfs *fs)
+{
+    switch (fs->f_type) {
+    case PROC_SUPER_MAGIC: case SYSFS_MAGIC: case DEBUGFS_MAGIC: case TRACEFS_MAGIC:
+    case SECURITYFS_MAGIC: case CGROUP_SUPER_MAGIC: case CGROUP2_SUPER_MAGIC: case DEVPTS_SUPER_MAGIC:
+    case BPF_FS_MAGIC: case PSTOREFS_MAGIC: case EFIVARFS_MAGIC: case SELINUX_MAGIC:
+        return 1;
+    }
+    return !S_ISREG(st->st_mode);
+}
+
 SAVAPI_STATUS SAVAPI_scan(void *savapi_fd, const char *file_name, int *infected, char *malware_name, int malware_name_size)
 {
     SAVAPI_STATUS status;
     const signature *found = NULL;
+    struct stat st;
+    struct statfs fs;
     char *path;
-    FILE *f;
+    FILE *f = NULL;
+    int fd = -1, skip;
 
     if (savapi_fd == NULL || file_name == NULL || infected == NULL || malware_name == NULL || malware_name_size <= 0)
         return SAVAPI_E_INVALID_PARAMETER;
     path = unix_path(file_name);
-    f = fopen(path, "rb");
+    /* Looked at before it is opened, so that no device is opened; opened so that no read waits. */
+    skip = stat(path, &st) == 0 && statfs(path, &fs) == 0 && not_a_disk_file(&st, &fs);
+    if (!skip && (fd = open(path, O_RDONLY | O_NONBLOCK)) >= 0 && (f = fdopen(fd, "rb")) == NULL)
+        close(fd);
     free(path);
-    if (f == NULL)
+    if (f == NULL && !skip)
         return SAVAPI_E_FILE_NOT_FOUND;
 
     pthread_rwlock_rdlock(&lock);
     if (!initialized) {
         status = SAVAPI_E_NOT_INITIALIZED;
     } else {
-        status = scan_file(f, loaded, &found);
+        status = skip ? SAVAPI_S_OK : scan_file(f, loaded, &found);
         *infected = found != NULL;
         snprintf(malware_name, malware_name_size, "%s", found ? found->name : "");
     }
     pthread_rwlock_unlock(&lock);
-    fclose(f);
+    if (f != NULL)
+        fclose(f);
     return status;
 }
 
