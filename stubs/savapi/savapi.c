@@ -7,8 +7,8 @@
  * infected, with the signature's name, when it contains the bytes of a signature. Only regular
  * files of disk file systems are read, opened so that no read waits; anything else (a device,
  * FIFO or socket, a file of proc, sysfs and the like), which a Windows drive's folders never hold,
- * is reported clean. The version
- * calls answer this library's versions and the version the definitions file carries.
+ * is reported clean. The version calls answer this library's versions and the version the
+ * definitions file carries.
  * Protection cloud init succeeds and does nothing. No engine key file is read or needed. Paths
  * may come Windows-style (backslashes); they are converted.
  *
