@@ -516,7 +516,8 @@ namespace AvSrvEngine
             {
                 File.WriteAllText(LockFilePath, string.Empty);
                 Savapi.ReloadEngine();
-                // What a client saved to the settings file since it was read stays (the GUI records the update's date before it asks for the reload).
+                // What a client saved to the settings file since it was read stays (the GUI
+                // records the update's date before it asks for the reload).
                 SetOptions(_settings.Path);
                 RecordEngineVersions();
                 Broadcast(callback => callback.OnOptionsLoaded(_settings.ToString()));
