@@ -408,9 +408,8 @@ namespace Helper.Proxy
             }
 
             var task = Task.Factory.StartNew<bool>(CreateChannel);
-            task.Wait(9999);
 
-            return task.Result;
+            return task.Wait(9999) && task.Result;
         }
 
         void _channelFactory_Opening(object sender, EventArgs e)
@@ -674,6 +673,7 @@ namespace Helper.Proxy
             catch (Exception ex)
             {
                 LogFile("Serialization error:" + ex.Message);
+                return;
             }
 
             try
@@ -715,6 +715,7 @@ namespace Helper.Proxy
             catch (Exception ex)
             {
                 LogFile("Serialization error:" + ex.Message);
+                return;
             }
 
             try
