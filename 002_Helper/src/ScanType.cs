@@ -138,7 +138,7 @@ namespace Helper
                 {
                     // Environment.SpecialFolder.Downloads  isn't supported by .NET 2.0, use alternative variant.
                     Folders.Add(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
-                    Folders.Add(Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.Personal ), @"virussig\{08987C89-24DC-4C49-B5A0-1F1E4B10227E}\1.bin" ));
+                    Folders.Add(Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.Personal ), "Downloads" ));
                 }
 
                 Folders.Add(Path.GetTempPath());
