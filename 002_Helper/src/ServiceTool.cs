@@ -85,7 +85,7 @@ namespace Helper
                     ClearStatus();
                 }
             }
-            catch (InvalidOperationException ioe)
+            catch (Exception ioe) when (ioe is InvalidOperationException || ioe is System.ServiceProcess.TimeoutException)
             {
                 Logger.AppendLine(MyStrings.s_SERVICE_START_FAILED, ioe.Message);
                 // A marker left from an earlier failure means this is a second failure in a row.
@@ -159,7 +159,7 @@ namespace Helper
                     ClearStatus();
                 }
             }
-            catch (InvalidOperationException ioe)
+            catch (Exception ioe) when (ioe is InvalidOperationException || ioe is System.ServiceProcess.TimeoutException)
             {
                 Logger.AppendLine(MyStrings.s_SERVICE_START_FAILED, ioe.Message);
                 if (File.Exists(RestartPath))
