@@ -394,9 +394,23 @@ namespace SavapiNET
 
         private static int OnAccessUninitCallback(IntPtr savapi_fd)
         {
-            // Throws NullReferenceException if the descriptor was never recorded; the list is read
-            // without taking the mutex.
-            onAccessPtrScanners.Find(val => val.savapi_fd == savapi_fd).scanner.Dispose();
+            // The recorded entry is disposed and removed under the mutex; unknown descriptors are
+            // ignored.
+            onAccessPtrScannersMutex.WaitOne();
+            try
+            {
+                int index = onAccessPtrScanners.FindIndex(val => val.savapi_fd == savapi_fd);
+                if (index >= 0)
+                {
+                    if (onAccessPtrScanners[index].scanner != null)
+                        onAccessPtrScanners[index].scanner.Dispose();
+                    onAccessPtrScanners.RemoveAt(index);
+                }
+            }
+            finally
+            {
+                onAccessPtrScannersMutex.ReleaseMutex();
+            }
             return 0;
         }
 
@@ -472,10 +486,9 @@ namespace SavapiNET
             {
                 if (Scanner.EngineReload != null)
                     Scanner.EngineReload.SafeInvoke(null, new ReloadEngineEventArgs(ReloadEvent.ReinitializeScanner));
-
-                if (EngineReloaded != null)
-                    EngineReloaded.SafeInvoke(null, new ReloadEngineEventArgs(ReloadEvent.SignalReloadDone));
             }
+            if (EngineReloaded != null)
+                EngineReloaded.SafeInvoke(null, new ReloadEngineEventArgs(ReloadEvent.SignalReloadDone));
             Scanner.globalMutex.ReleaseMutex();
         }
 
@@ -508,10 +521,10 @@ namespace SavapiNET
             try {
                 if (oaInitialized)
                 {
-                    // The mutex is disposed before on-access shutdown; if OnAccessCreateScanners
-                    // never ran it is null and the OA uninitialize call is skipped.
-                    onAccessPtrScannersMutex.Dispose();
+                    // The mutex is disposed after on-access shutdown, whose uninit callbacks take
+                    // it; if OnAccessCreateScanners never ran it is null.
                     CheckResult(NativeMethods.SAVAPI_OA_uninitialize());
+                    onAccessPtrScannersMutex.Dispose();
                 }
             } catch (Exception e) { LoggingHelper.TraceMessage("Uninitialize OA" + e.Message); }
             try {
@@ -529,7 +542,11 @@ namespace SavapiNET
             if (savapiModuleHandle != IntPtr.Zero)
             {
                 NativeMethods.FreeLibrary(savapiModuleHandle);
+                savapiModuleHandle = IntPtr.Zero;
             }
+            oaInitialized = false;
+            apcInitialized = false;
+            globalInitProperties = null;
 
             // Runs last, after all native shutdown calls.
             Scanner.DisposeSyncStructures();
