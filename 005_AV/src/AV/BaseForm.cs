@@ -1183,7 +1183,7 @@ namespace AV
 		/// </summary>
 		public void OnPopupClicked(object e, EventArgs ea)
 		{
-			if (Global.Proxy.AvState != AvSrvEngine.SavapiHelper.SavapiState.Scanning)
+			if (!IsProxyScanning())
 			{
 				ShowWaitOverlay();
 				try
