@@ -632,8 +632,8 @@ namespace AV
                     // The architecture tag chosen while scanning decides the registry view written
                     // to.
                     rView = stItem.ArchitectureType == StringTable.Get(679423604)
-                                ? RegistryView.Registry32
-                                : RegistryView.Registry64;
+                                ? RegistryView.Registry64
+                                : RegistryView.Registry32;
                     using (RegistryKey registryKey = RegistryKey.OpenBaseKey(
                            stItem.Type == StringTable.Get(679423884)
                                ? RegistryHive.LocalMachine
@@ -693,8 +693,8 @@ namespace AV
                 {
                     RegistryView wowRegistryView;
                     wowRegistryView = stItem.ArchitectureType == StringTable.Get(679423604)
-                                          ? RegistryView.Registry32
-                                          : RegistryView.Registry64;
+                                          ? RegistryView.Registry64
+                                          : RegistryView.Registry32;
                     using (RegistryKey registryKey = RegistryKey.OpenBaseKey(
                            stItem.Type == StringTable.Get(679423884)
                                ? RegistryHive.LocalMachine
