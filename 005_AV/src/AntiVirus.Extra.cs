@@ -197,14 +197,29 @@ public sealed class InstanceDescriptorConverter : TypeConverter
     public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType)
     {
         // Reporting InstanceDescriptor support lets the designer serializer ask for
-        // constructor-based code. ConvertTo is not overridden, so the base implementation must
-        // produce the descriptor.
+        // constructor-based code. ConvertTo builds the descriptor from the parameterless
+        // constructor.
         if (destinationType == typeof(InstanceDescriptor))
         {
             return true;
         }
 
         return base.CanConvertTo(context, destinationType);
+    }
+
+    /// <inheritdoc/>
+    public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+    {
+        if (destinationType == typeof(InstanceDescriptor) && value != null)
+        {
+            System.Reflection.ConstructorInfo ctor = value.GetType().GetConstructor(Type.EmptyTypes);
+            if (ctor != null)
+            {
+                return new InstanceDescriptor(ctor, null, false);
+            }
+        }
+
+        return base.ConvertTo(context, culture, value, destinationType);
     }
 }
 
@@ -711,10 +726,19 @@ internal sealed class TempCleanupWorker : CleanupTask
                 }
             }
 
-            // GoThroughFolders starts again at the same root, so top-level files that passed the
-            // first loop can be counted and added a second time. The first loop has no age filter,
-            // while the recursive pass skips anything read or written in the last 24 hours.
-            this.GoThroughFolders(path);
+            // GoThroughFolders is started on each subfolder, so top-level files are only handled
+            // by the first loop. The first loop has no age filter, while the recursive pass skips
+            // anything read or written in the last 24 hours.
+            foreach (string folder in System.IO.Directory.GetDirectories(path))
+            {
+                if (this.Worker.CancellationPending)
+                {
+                    break;
+                }
+
+                this.GoThroughFolders(folder);
+            }
+
             return true;
         }
         catch (Exception)
