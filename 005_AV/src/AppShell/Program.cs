@@ -275,7 +275,7 @@ namespace AppShell
                         Logger.AppendLine("(269) " + driver.ServiceName + " - Status: " + driver.Status, string.Empty, false);
                     }
 
-                    driversInstalled = driversInstalledList.All(o => o);
+                    driversInstalled = driversInstalledList.Count > 0 && driversInstalledList.All(o => o);
                 }
 
                 var motifFolder = SavapiHelper.MotifLibFolder;
@@ -434,7 +434,8 @@ namespace AppShell
 
                     // The service is started or restarted on a pool thread so the UI thread is not
                     // blocked. The continuation waits for the service to run, with a limit of 330,
-                    // and then calls CreateProxy once. Cancellation stops only the proxy wait.
+                    // and then calls CreateProxy, retrying up to a limit of 120. Cancellation stops
+                    // only the proxy wait.
                     System.Threading.Tasks.Task.Factory.StartNew(() =>
                     {
                         if (!ServiceTool.IsServiceRunning(ServiceTool.AvSrvServiceName))
@@ -462,6 +463,7 @@ namespace AppShell
                             {
                                 break;
                             }
+                            proxyCreated = Global.CreateProxy(ActionOnProcessIdArgReceived, ActionOnOptionsLoaded, false);
                         }
                         Logger.AppendLine(proxyCreated.ToString(), "(364) proxyCreated:", false);
                     });
@@ -537,7 +539,7 @@ namespace AppShell
                     try
                     {
                         DateTime now = DateTime.Now;
-                        while (Global.Proxy == null || Global.Proxy != null && !Global.Proxy.IsConnected && Helper.Helper.TimeoutNotExpired(now, 60))
+                        while ((Global.Proxy == null || !Global.Proxy.IsConnected) && Helper.Helper.TimeoutNotExpired(now, 60))
                         {
                             Thread.Sleep(100);
                         }
