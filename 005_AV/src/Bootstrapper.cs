@@ -223,7 +223,7 @@ public static class Bootstrapper
         {
             ushort num = Crc16.ComputeCrc16(File.ReadAllBytes(text));
             ushort value;
-            if (dict_proghash.TryGetValue(text.ToLower(), out value))
+            if (dict_proghash.TryGetValue(text, out value))
             {
                 if (value != num)
                 {
