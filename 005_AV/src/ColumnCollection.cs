@@ -134,7 +134,7 @@ public sealed class ColumnCollection : CollectionBase
         col.Name = Name;
         col.Width = Width;
         col.State = ColumnStates.csNone;
-        col.TextAlignment = System.Drawing.ContentAlignment.MiddleLeft;            
+        col.TextAlignment = ColumnAlignment == HorizontalAlignment.Right ? System.Drawing.ContentAlignment.MiddleRight : (ColumnAlignment == HorizontalAlignment.Center ? System.Drawing.ContentAlignment.MiddleCenter : System.Drawing.ContentAlignment.MiddleLeft);
         this.AddColumn(col);
         return col;
     }
