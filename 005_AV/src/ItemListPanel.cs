@@ -387,14 +387,14 @@ public sealed class ItemListPanel : UserControl
     }
 
     /// <summary>
-    /// Rows still checked are treated as removed and dropped from the list. Rows that were
-    /// unchecked stay, and can be removed later.
+    /// After a run without error, rows still checked are treated as removed and dropped from the
+    /// list. Rows that were unchecked stay, and can be removed later.
     /// </summary>
     private void Completed(object sender, RunWorkerCompletedEventArgs e)
     {
         statusPicture.Image = ImageResources.BitmapResource123();
 
-        progressLabel.Text = StringResources.LocalizedText350();
+        progressLabel.Text = e.Error == null ? StringResources.LocalizedText350() : e.Error.Message;
         itemList.Enabled = true;
         backButton.Enabled = true;
         selectAllButton.Enabled = true;
@@ -402,9 +402,12 @@ public sealed class ItemListPanel : UserControl
 
         // Rows are removed while iterating GetCheckedItems rather than itemList.Items directly.
         // Removing from the collection being enumerated would break the loop.
-        foreach (GLItem app in GlacialListExtensions.GetCheckedItems(itemList))
+        if (e.Error == null)
         {
-            itemList.Items.Remove(app);
+            foreach (GLItem app in GlacialListExtensions.GetCheckedItems(itemList))
+            {
+                itemList.Items.Remove(app);
+            }
         }
 
         UpdateButtons();
