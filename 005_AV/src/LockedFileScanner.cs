@@ -28,6 +28,7 @@ public sealed class LockedFileScanner : CleanupTask
         // Clearing first keeps a second run from listing the same files twice or adding their
         // sizes again to TotalBytes.
         Files.Clear();
+        TotalBytes = 0;
 
         try
         {
@@ -45,7 +46,7 @@ public sealed class LockedFileScanner : CleanupTask
 
 
             foreach (string dir in directories)
-                foreach (string file in Directory.GetFiles(dir))
+                foreach (string file in Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0])
                 {
                     // This break leaves only the inner loop; the outer loop goes on to the next
                     // folder, where this check stops it again after its first file.
