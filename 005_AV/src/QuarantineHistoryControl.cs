@@ -159,7 +159,7 @@ public sealed class QuarantineHistoryControl : UserControl
             {
                 var HistoryFile = Item.Tag as HistoryFile;
                 if (HistoryFile != null)
-                    if ((int)(DateTime.Now - HistoryFile.TimeStarted).TotalDays > Global.Settings.DaysToKeepQuarantinedItems)
+                    if ((int)(DateTime.Now - HistoryFile.TimeStarted).TotalDays > Global.Settings.DaysToKeepHistoryItems)
                     {
                         _Paths.Add(HistoryFile.FilePath);
                         Deleted.Add(Item);
@@ -295,37 +295,48 @@ public sealed class QuarantineHistoryControl : UserControl
         var f = new AvSrvEngine.History(SavapiHelper.HistoryFolder);
         var _PathsTodelete = new List<string>();
 
-        History.BeginUpdate();
-        History.Items.Clear();
+        Invoke(new Action(() =>
+        {
+            History.BeginUpdate();
+            History.Items.Clear();
+        }));
 
-        foreach (HistoryFile r in f.LoadFiles())
-            if ((int)(DateTime.Now - r.TimeStarted).TotalDays > Global.Settings.DaysToKeepQuarantinedItems)
+        try
+        {
+            foreach (HistoryFile r in f.LoadFiles())
+                if (Global.Settings.DaysToKeepHistoryItems != 0 && (int)(DateTime.Now - r.TimeStarted).TotalDays > Global.Settings.DaysToKeepHistoryItems)
+                {
+                    _PathsTodelete.Add(r.FilePath);
+                }
+                else if (r.ScanType != ScanTypes.None)
+                {
+                    var Item = new GLItem();
+
+                    // The raw start time is kept as the key beside the formatted text shown in the
+                    // column.
+                    Item.SubItems.Add(r.TimeStarted.ToString()).Key = r.TimeStarted;
+                    // The "hh" format shows only the hours part of the TimeSpan, with whole days left
+                    // out. A 25-hour scan shows as 01:00:00.
+                    Item.SubItems.Add(r.Duration.ToString(@"hh\:mm\:ss"));
+                    Item.SubItems.Add(ScanResultsView.GetScanTypeText(r.ScanType));
+                    Item.SubItems.Add(RunTypeText(r.RunType));
+                    Item.SubItems.Add(r.FoundCount.ToString());
+                    Item.SubItems.Add(r.CleanedCount.ToString());
+                    Item.SubItems.Add(r.DefinitionsVersion.ToString());
+                    Item.Tag = r;
+
+                    Invoke(new Action(() => History.Items.Add(Item)));
+                }
+        }
+        finally
+        {
+            // Sorted once, after every row is added, while updates are still suspended.
+            Invoke(new Action(() =>
             {
-                _PathsTodelete.Add(r.FilePath);
-            }
-            else if (r.ScanType != ScanTypes.None)
-            {
-                var Item = new GLItem();
-
-                // The raw start time is kept as the key beside the formatted text shown in the
-                // column.
-                Item.SubItems.Add(r.TimeStarted.ToString()).Key = r.TimeStarted;
-                // The "hh" format shows only the hours part of the TimeSpan, with whole days left
-                // out. A 25-hour scan shows as 01:00:00.
-                Item.SubItems.Add(r.Duration.ToString(@"hh\:mm\:ss"));
-                Item.SubItems.Add(ScanResultsView.GetScanTypeText(r.ScanType));
-                Item.SubItems.Add(RunTypeText(r.RunType));
-                Item.SubItems.Add(r.FoundCount.ToString());
-                Item.SubItems.Add(r.CleanedCount.ToString());
-                Item.SubItems.Add(r.DefinitionsVersion.ToString());
-                Item.Tag = r;
-
-                Invoke(new Action(() => History.Items.Add(Item)));
-            }
-
-        // Sorted once, after every row is added, while updates are still suspended.
-        History.SortColumn(0);
-        History.EndUpdate();
+                History.SortColumn(0);
+                History.EndUpdate();
+            }));
+        }
 
         // Called even when nothing expired, in which case the list is empty.
         Global.Proxy.DeleteFromHistory(_PathsTodelete);
@@ -341,6 +352,9 @@ public sealed class QuarantineHistoryControl : UserControl
     {
         try
         {
+            if (e.Error != null)
+                Logger.AppendLine(e.Error.ToString(), Program.ClassIdentity + ".BGWorker_DoWork ", true);
+
             if (_progressBar != null && !_progressBar.IsDisposed) _progressBar.Close();
 
             this.Cursor = Cursors.Default;
