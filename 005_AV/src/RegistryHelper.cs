@@ -7,7 +7,7 @@ using Microsoft.Win32.SafeHandles;
 
 public static partial class RegistryHelper {
     [DllImport("advapi32.dll", EntryPoint = "RegOpenKeyEx", CharSet = CharSet.Auto)]
-    public static extern int RegOpenKeyEx(IntPtr hKey, string subKey, int ulOptions, int samDesired, out int hkResult);
+    public static extern int RegOpenKeyEx(IntPtr hKey, string subKey, int ulOptions, int samDesired, out IntPtr hkResult);
 
     /// <summary>
     /// Returns null if the parent key is null or has no open handle. A failed RegOpenKeyEx throws,
@@ -26,14 +26,14 @@ public static partial class RegistryHelper {
         {
             access = 131078;
         }
-        int handle;
+        IntPtr handle;
         var result = RegOpenKeyEx(GetKeyHandle(parentKey), subKey, 0, access | (int)view, out handle);
         if (result != 0)
         {
             throw new Exception(StringTable.GetString(679457605), new Win32Exception(result));
         }
         // ownsHandle is true, so the returned key closes the native handle when it is disposed.
-        return CreateRegistryKey((IntPtr) handle, writable, true);
+        return CreateRegistryKey(handle, writable, true);
     }
 
     public static IntPtr GetKeyHandle(RegistryKey key)
