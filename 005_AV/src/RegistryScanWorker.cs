@@ -67,7 +67,7 @@ internal sealed class RegistryScanWorker : CleanupTask
                     using (
                         RegistryKey subkey =
                             Registry.CurrentUser.OpenSubKey(StripHivePrefix(string.Format(@"{0}\{1}",
-                                                                regkey.Name, subkeyName)), true)
+                                                                regkey.Name, subkeyName)), false)
                         )
                     {
 
