@@ -213,7 +213,8 @@ using System.Drawing.Design;
             int barTop = height - barheight;
             int range = GetMaximum() - GetMinimum() - GetLargeChange();
             float v = 0f;
-            if (range != 0) v = (float)currentValue / (float)range;
+            if (range != 0) v = (float)(currentValue - GetMinimum()) / (float)range;
+            if (v > 1f) v = 1f;
             float bTop = v * barTop;
             thumbOffset = (int)bTop;
             Invalidate();
@@ -344,12 +345,13 @@ using System.Drawing.Design;
             switch (direction)
             {
                 case ScrollDirection.Up:
-                    // At either end the thumb snaps to the edge and the value is left unchanged.
+                    // At either end the thumb snaps to the edge and the value is set to that end.
                     // Otherwise SetValue recomputes thumbOffset from the new value, overriding the
                     // pixel step.
                     if (thumbOffset - vala < 0)
                     {
                         thumbOffset = 0;
+                        SetValue(GetMinimum());
                     }
                     else
                     {
@@ -361,6 +363,7 @@ using System.Drawing.Design;
                     if (thumbOffset + vala > barTrackableiam)
                     {
                         thumbOffset = (barTrackableiam);
+                        SetValue(GetMaximum() - GetLargeChange());
                     }
                     else
                     {
@@ -420,9 +423,9 @@ using System.Drawing.Design;
                 {
                     thumbOffset = yposition - (GetUpButtonImage().Height + orig_y);
                 }
-                // Maps thumb pixels back to a value in 0..maximum-largeChange: 73 of 146 *
-                // (100-10) = 45. It writes currentValue directly, without going through SetValue.
-                float val = ((float)thumbOffset / (float)barTrackableiam) * (GetMaximum() - GetLargeChange());
+                // Maps thumb pixels back to a value in minimum..maximum-largeChange: 73 of 146 *
+                // (100-0-10) = 45. It writes currentValue directly, without going through SetValue.
+                float val = GetMinimum() + ((float)thumbOffset / (float)barTrackableiam) * (GetMaximum() - GetMinimum() - GetLargeChange());
                 currentValue = (int)val;
                 // Processes queued window messages inside this mouse-move handler, so other
                 // handlers, including this one, can run before it returns.
