@@ -51,10 +51,13 @@ internal sealed class SettingsFileWatcher : IDisposable
 	
 	public static string ReadWatchedFile()
 	{
-		// Retries every 100 ms while the writer still holds the file open; it never gives up.
+		// Retries every 100 ms while the writer still holds the file open; returns null once the
+		// file is gone.
 		while(true) {
 			try {
 				if(FlagFile != null) return File.ReadAllText(FlagFile);
+			} catch(FileNotFoundException) {
+				return null;
 			} catch(IOException) {
 				Thread.Sleep(100);
 			}
