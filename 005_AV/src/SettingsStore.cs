@@ -42,10 +42,10 @@ internal sealed class SettingsStore {
       return;
     }
 
-    // Each line is split at '=' and only the first two parts are kept, so a value containing '='
-    // is cut short. A line without '=' throws, and a repeated key throws from Add.
+    // Each line is split at the first '=' only, so a value may itself contain '='.
+    // A line without '=' throws, and a repeated key throws from Add.
     foreach (var text in content.Split(new string[] {Environment.NewLine}, StringSplitOptions.RemoveEmptyEntries)) {
-      var array = text.Split('=');
+      var array = text.Split(new char[] {'='}, 2);
       settings.Add(array[0], array[1]);
     }
   }
