@@ -235,6 +235,10 @@ public sealed class ThemedButton : UserControl
         {
             components.Dispose();
         }
+        if (disposing && toolTip != null)
+        {
+            toolTip.Dispose();
+        }
         base.Dispose(disposing);
     }
 
@@ -289,7 +293,10 @@ public sealed class ThemedButton : UserControl
             }
             try
             {
-                toolTip = new System.Windows.Forms.ToolTip();
+                if (toolTip == null)
+                {
+                    toolTip = new System.Windows.Forms.ToolTip();
+                }
                 toolTip.SetToolTip((Control)(object)button, ((Control)(object)button).Text);
                 toolTip.ShowAlways = true;
                 toolTip.Active = true;
