@@ -164,7 +164,7 @@ sealed class TrayIcon : IDisposable
         // Polls every 100 ms. Each tick stops the timer and restarts it when its work is done, so
         // ticks never overlap.
         protectTimer.Interval = 100;
-        protectTimer.Tick += OnProtectTimerTick;
+        protectTimer.Tick += OnProtectTimerTickGuarded;
 
         // With no settings loaded, protection starts enabled.
         if (Global.Settings != null)
@@ -281,7 +281,7 @@ sealed class TrayIcon : IDisposable
     {
         if (watcher == null)
         {
-            string tempdir = Path.Combine(string.IsNullOrWhiteSpace(Global.Settings.TempDir) ? Path.Combine(Directory.GetDirectoryRoot(Environment.SystemDirectory), StringTable.aip(679456073)) : Global.Settings.TempDir, LabelSetup.LabelNameNoSpace);
+            string tempdir = Path.Combine(string.IsNullOrWhiteSpace(Global.Settings?.TempDir) ? Path.Combine(Directory.GetDirectoryRoot(Environment.SystemDirectory), StringTable.aip(679456073)) : Global.Settings.TempDir, LabelSetup.LabelNameNoSpace);
 
             if (!Directory.Exists(tempdir))
             {
@@ -329,6 +329,19 @@ sealed class TrayIcon : IDisposable
         }
     }
 
+    void OnProtectTimerTickGuarded(object sender, EventArgs e)
+    {
+        try
+        {
+            OnProtectTimerTick(sender, e);
+        }
+        catch (Exception ex)
+        {
+            Helper.Logger.AppendLine(ex.ToString());
+            protectTimer.Start();
+        }
+    }
+
     /// <summary>
     /// Handles one detection file per tick. Queued paths come first; with an empty queue, the first
     /// file found in the folder is used.
@@ -350,7 +363,9 @@ sealed class TrayIcon : IDisposable
         protectTimer.Stop();
 
         string path = null;
-        if (pendingFiles.Count == 0)
+        int pendingCount;
+        lock (this) { pendingCount = pendingFiles.Count; }
+        if (pendingCount == 0)
         {
             string _tempdir = Path.Combine(tempdir, LabelSetup.LabelNameNoSpace);
 
@@ -388,7 +403,7 @@ sealed class TrayIcon : IDisposable
         }
         if (path == null)
         {
-            path = pendingFiles.Dequeue();
+            lock (this) { path = pendingFiles.Dequeue(); }
         }
 
         FileStatusData file = FileStatusData.Deserialize(path);
