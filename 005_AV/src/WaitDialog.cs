@@ -85,8 +85,7 @@ public sealed class WaitDialog : Form
     /// <summary>
     /// Shows a modal wait dialog while myAction runs. Only one runs at a time, and a second call
     /// returns at once. The continuation waits for the dialog handle before closing it through
-    /// Invoke. If the token is cancelled, the continuation may not run, and then the waiting flag
-    /// stays set.
+    /// Invoke. If the token is cancelled, the continuation still runs and clears the waiting flag.
     /// </summary>
     public static void RunCancellable(string statusMsg, BaseForm mainForm, Action myAction, System.Threading.CancellationToken cancelToken)
     {
@@ -116,13 +115,13 @@ public sealed class WaitDialog : Form
             }
             if (mainForm != null && !mainForm.IsDisposed)
             {
-                twf.Invoke(new Action(() =>
+                (twf.IsHandleCreated ? (Control)twf : mainForm).Invoke(new Action(() =>
                 {
                     twf.DialogResult = DialogResult.Cancel;
                 }));
             }
             SetWaiting(false);
-        }, cancelToken);
+        });
         twf.ShowDialog();
     }
 
