@@ -10,6 +10,7 @@ using System.Drawing;
 public sealed class ParentShadowForm : Form
 {
     private System.ComponentModel.IContainer components;
+    private Form ownerForm;
 
     public ParentShadowForm(Form owner)
     {
@@ -19,9 +20,8 @@ public sealed class ParentShadowForm : Form
         // top-left corner.
         this.Size = owner.ClientSize;
         this.Location = owner.PointToScreen(System.Drawing.Point.Empty);
-        // These handlers stay on the owner after the overlay is disposed, because nothing here
-        // unsubscribes them. A later move or resize of the owner then calls into the disposed
-        // overlay.
+        // These handlers are removed from the owner again when the overlay is disposed.
+        this.ownerForm = owner;
         owner.Move += new EventHandler(OnOwnerBoundsChanged);
         owner.SizeChanged += new EventHandler(OnOwnerBoundsChanged);
     }
@@ -37,6 +37,12 @@ public sealed class ParentShadowForm : Form
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing && ownerForm != null)
+        {
+            ownerForm.Move -= new EventHandler(OnOwnerBoundsChanged);
+            ownerForm.SizeChanged -= new EventHandler(OnOwnerBoundsChanged);
+            ownerForm = null;
+        }
         if (disposing && components != null)
         {
             components.Dispose();
@@ -418,11 +424,14 @@ public sealed class BannerForm : ComponentFactory.Krypton.Toolkit.KryptonForm
         base.Show();
         SetTopLevel(true);
         base.TopMost = true;
-        // Application.Run starts a message loop on the calling thread and blocks until this form
-        // closes, so ShowWindow must be called on a thread set aside for the banner. A call from
-        // another thread is only queued through BeginInvoke, which needs the handle to exist
-        // already.
-        Application.Run(this);
+        // When no message loop runs on the calling thread yet, Application.Run starts one and
+        // blocks until this form closes, so ShowWindow must be called on a thread set aside for
+        // the banner. A call from another thread is only queued through BeginInvoke, which needs
+        // the handle to exist already.
+        if (!Application.MessageLoop)
+        {
+            Application.Run(this);
+        }
     }
 
     public void CloseWindow()
