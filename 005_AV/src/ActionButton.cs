@@ -176,7 +176,7 @@ public sealed class ActionButton : UserControl
         }
         try
         {
-            this.tool = new ToolTip();
+            this.tool = this.tool ?? new ToolTip();
             this.tool.SetToolTip(this.kryptonButton1, this.kryptonButton1.Text);
             this.tool.ShowAlways = true;
             this.tool.Active = true;
@@ -191,6 +191,10 @@ public sealed class ActionButton : UserControl
         if (disposing && this.components != null)
         {
             this.components.Dispose();
+        }
+        if (disposing && this.tool != null)
+        {
+            this.tool.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -166,7 +166,8 @@ public sealed class ActionButton2 : UserControl
     }
 
     /// <summary>
-    /// Each hover creates a new ToolTip showing the button text, and errors from it are ignored.
+    /// The first hover creates the ToolTip showing the button text, and later hovers reuse it.
+    /// Errors from it are ignored.
     /// </summary>
     private void btnScan_MouseHover(object sender, EventArgs e)
     {
@@ -174,7 +175,7 @@ public sealed class ActionButton2 : UserControl
             _onBtnHover(btnScan, null);
         try
         {
-            _btnTip = new ToolTip();
+            _btnTip = _btnTip ?? new ToolTip();
             _btnTip.SetToolTip(btnScan, btnScan.Text);
             _btnTip.ShowAlways = true;
             _btnTip.Active = true;
@@ -189,6 +190,10 @@ public sealed class ActionButton2 : UserControl
         if (disposing && components != null)
         {
             components.Dispose();
+        }
+        if (disposing && _btnTip != null)
+        {
+            _btnTip.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -57,9 +57,9 @@ public sealed class ScanButton : UserControl
 
         try
         {
-            // A new ToolTip is created on every hover and never disposed; any failure is swallowed
-            // so hover never throws.
-            _toolTip = new ToolTip();
+            // The ToolTip is created on the first hover, reused after and disposed with the
+            // button; any failure is swallowed so hover never throws.
+            _toolTip = _toolTip ?? new ToolTip();
             _toolTip.SetToolTip(button, button.Text);
             _toolTip.ShowAlways = true;
             _toolTip.Active = true;
@@ -162,6 +162,10 @@ public sealed class ScanButton : UserControl
         if (disposing && (components != null))
         {
             components.Dispose();
+        }
+        if (disposing && _toolTip != null)
+        {
+            _toolTip.Dispose();
         }
         base.Dispose(disposing);
     }
