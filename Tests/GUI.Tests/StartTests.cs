@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AV;
+using AvSrvEngine;
 using Helper;
 using Xunit;
 
@@ -15,7 +17,7 @@ using Xunit;
 /// </summary>
 public sealed class ProgramRun
 {
-    public bool ServiceRunning, ProxyConnected, Visible, Returned, ServiceStopped;
+    public bool ServiceRunning, ProxyConnected, Visible, Returned, ServiceStopped, OldScanKept;
     public NavigationTarget View;
     public Control Front;
     public readonly Dictionary<NavigationTarget, (Control front, Control panel)> Views = new Dictionary<NavigationTarget, (Control, Control)>();
@@ -23,6 +25,13 @@ public sealed class ProgramRun
 
     public ProgramRun()
     {
+        // History kept for ever, with a scan older than the quarantine's 30 days.
+        var settings = new AvSrvEngine.Settings();
+        settings.Load();
+        string historyDays = settings.Get("DaysToKeepHistoryItems", "30");
+        settings.Set("DaysToKeepHistoryItems", 0);
+        string oldScan = Path.Combine(Directory.CreateDirectory(SavapiHelper.HistoryFolder).FullName, "old" + HistoryFile.FileExtension);
+        new HistoryFile { TimeStarted = DateTime.Now.AddDays(-45), ScanType = ScanTypes.NoScan, RunType = RunTypes.NormalScan, DefinitionsVersion = new Version(1, 0) }.Save(oldScan);
         MethodInfo main = typeof(BaseForm).Assembly.GetType("AppShell.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
         Thread thread = new Thread(() => main.Invoke(null, new object[] { new string[0] }));
         thread.SetApartmentState(ApartmentState.STA);
@@ -67,6 +76,10 @@ public sealed class ProgramRun
         }
         Returned = thread.Join(TimeSpan.FromMinutes(3));
         ServiceStopped = ServiceTool.IsServiceStopped(ServiceTool.AvSrvServiceName);
+        OldScanKept = File.Exists(oldScan);
+        File.Delete(oldScan);
+        settings.Load();
+        settings.Set("DaysToKeepHistoryItems", historyDays);
     }
 }
 
@@ -100,5 +113,7 @@ public class StartTests : IClassFixture<ProgramRun>
         {
             Assert.True(view.Value.panel == view.Value.front, view.Key + " is not in front");
         }
+        // The history page passes over scans past their days only when history has a limit.
+        Assert.True(run.OldScanKept);
     }
 }

@@ -26,6 +26,7 @@ namespace SavapiNET.Tests
             {
                 Savapi.Uninitialize();
             }
+            Assert.False(Savapi.IsInitialized);
         }
 
         [Fact]
