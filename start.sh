@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the GUI program (005_AV, Security.exe) the way a user runs it, building first if needed.
+# Starts the GUI program (AV, Security.exe) the way a user runs it, building first if needed.
 # It starts the back-office and update server stand-ins first (a second one, where one already
 # listens, just ends) and stops them again when the GUI program ends; the GUI program starts the
 # service itself. Run as root (the administrator path); here with a display, e.g. under xvfb-run.

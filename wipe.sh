@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Starts the wiper program (004_part) with the paths to wipe, building first if needed.
+# Starts the wiper program (part) with the paths to wipe, building first if needed.
 # Usage: bash wipe.sh <file or folder>...
 set -euo pipefail
 BIN="$(cd "$(dirname "$0")" && pwd)/build/bin"
