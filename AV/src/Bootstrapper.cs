@@ -218,8 +218,7 @@ public static class Bootstrapper
         {
             return false;
         }
-        string[] array = files;
-        foreach (string text in array)
+        foreach (string text in files)
         {
             ushort num = Crc16.ComputeCrc16(File.ReadAllBytes(text));
             ushort value;
@@ -248,8 +247,7 @@ public static class Bootstrapper
     {
         string[] array = Directory.GetFiles(Setup.Installation.ProgramPath);
         dict_proghash = new Dictionary<string, ushort>(array.Length);
-        string[] array2 = array;
-        foreach (string text in array2)
+        foreach (string text in array)
         {
             ushort value = Crc16.ComputeCrc16(File.ReadAllBytes(text));
             dict_proghash.Add(text, value);

@@ -43,7 +43,7 @@ public sealed class ThemedButton : UserControl
         do
         {
             eventHandler2 = eventHandler;
-            EventHandler eventHandler3 = (EventHandler)(object)Delegate.Combine((Delegate)(object)eventHandler2, (Delegate)(object)handler);
+            EventHandler eventHandler3 = (EventHandler)Delegate.Combine(eventHandler2, handler);
             eventHandler = Interlocked.CompareExchange(ref clickHandler, eventHandler3, eventHandler2);
         }
         while (!object.ReferenceEquals(eventHandler, eventHandler2));
@@ -60,7 +60,7 @@ public sealed class ThemedButton : UserControl
         do
         {
             eventHandler2 = eventHandler;
-            EventHandler eventHandler3 = (EventHandler)(object)Delegate.Remove((Delegate)(object)eventHandler2, (Delegate)(object)handler);
+            EventHandler eventHandler3 = (EventHandler)Delegate.Remove(eventHandler2, handler);
             eventHandler = Interlocked.CompareExchange(ref clickHandler, eventHandler3, eventHandler2);
         }
         while (!object.ReferenceEquals(eventHandler, eventHandler2));
@@ -77,7 +77,7 @@ public sealed class ThemedButton : UserControl
         do
         {
             eventHandler2 = eventHandler;
-            EventHandler eventHandler3 = (EventHandler)(object)Delegate.Combine((Delegate)(object)eventHandler2, (Delegate)(object)handler);
+            EventHandler eventHandler3 = (EventHandler)Delegate.Combine(eventHandler2, handler);
             eventHandler = Interlocked.CompareExchange(ref secondaryClickHandler, eventHandler3, eventHandler2);
         }
         while (!object.ReferenceEquals(eventHandler, eventHandler2));
@@ -90,7 +90,7 @@ public sealed class ThemedButton : UserControl
         do
         {
             eventHandler2 = eventHandler;
-            EventHandler eventHandler3 = (EventHandler)(object)Delegate.Remove((Delegate)(object)eventHandler2, (Delegate)(object)handler);
+            EventHandler eventHandler3 = (EventHandler)Delegate.Remove(eventHandler2, handler);
             eventHandler = Interlocked.CompareExchange(ref secondaryClickHandler, eventHandler3, eventHandler2);
         }
         while (!object.ReferenceEquals(eventHandler, eventHandler2));
@@ -107,7 +107,7 @@ public sealed class ThemedButton : UserControl
         do
         {
             mouseEventHandler2 = mouseEventHandler;
-            MouseEventHandler mouseEventHandler3 = (MouseEventHandler)(object)Delegate.Combine((Delegate)(object)mouseEventHandler2, (Delegate)(object)handler);
+            MouseEventHandler mouseEventHandler3 = (MouseEventHandler)Delegate.Combine(mouseEventHandler2, handler);
             mouseEventHandler = Interlocked.CompareExchange(ref hoverHandler, mouseEventHandler3, mouseEventHandler2);
         }
         while (!object.ReferenceEquals(mouseEventHandler, mouseEventHandler2));
@@ -120,7 +120,7 @@ public sealed class ThemedButton : UserControl
         do
         {
             mouseEventHandler2 = mouseEventHandler;
-            MouseEventHandler mouseEventHandler3 = (MouseEventHandler)(object)Delegate.Remove((Delegate)(object)mouseEventHandler2, (Delegate)(object)handler);
+            MouseEventHandler mouseEventHandler3 = (MouseEventHandler)Delegate.Remove(mouseEventHandler2, handler);
             mouseEventHandler = Interlocked.CompareExchange(ref hoverHandler, mouseEventHandler3, mouseEventHandler2);
         }
         while (!object.ReferenceEquals(mouseEventHandler, mouseEventHandler2));
@@ -250,29 +250,29 @@ public sealed class ThemedButton : UserControl
     {
         button = new KryptonButton();
         SuspendLayout();
-        ((Control)(object)button).Dock = DockStyle.Fill;
-        ((Control)(object)button).Location = new Point(0, 0);
-        ((Control)(object)button).Name = StringTable.aip(679455028);
-        ((Control)(object)button).Size = new Size(200, 45);
+        button.Dock = DockStyle.Fill;
+        button.Location = new Point(0, 0);
+        button.Name = StringTable.aip(679455028);
+        button.Size = new Size(200, 45);
         button.StateCommon.Back.ImageStyle = PaletteImageStyle.CenterMiddle;
         button.StateCommon.Border.DrawBorders = PaletteDrawBorders.All;
         button.StateCommon.Border.Rounding = 0;
         button.StateCommon.Border.Width = 0;
         button.StateCommon.Content.ShortText.Color1 = Color.White;
         button.StateCommon.Content.ShortText.Font = new Font(StringTable.aip(679453168), 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)238);
-        button.StateNormal.Back.Image = (Image)ImageResources.BitmapResource105();
-        button.StatePressed.Back.Image = (Image)ImageResources.BitmapResource106();
-        button.StateTracking.Back.Image = (Image)ImageResources.BitmapResource107();
-        ((Control)(object)button).TabIndex = 3;
+        button.StateNormal.Back.Image = ImageResources.BitmapResource105();
+        button.StatePressed.Back.Image = ImageResources.BitmapResource106();
+        button.StateTracking.Back.Image = ImageResources.BitmapResource107();
+        button.TabIndex = 3;
         button.Values.Text = StringResources.LocalizedText273();
-        ((Control)(object)button).Click += delegate
+        button.Click += delegate
         {
             if (!GetUseSecondaryClick())
             {
                 EventHandler eventHandler3 = clickHandler;
                 if (eventHandler3 != null)
                 {
-                    eventHandler3.Invoke((object)button, null);
+                    eventHandler3.Invoke(button, null);
                 }
             }
             else
@@ -280,16 +280,16 @@ public sealed class ThemedButton : UserControl
                 EventHandler eventHandler = secondaryClickHandler;
                 if (eventHandler != null)
                 {
-                    eventHandler.Invoke((object)button, null);
+                    eventHandler.Invoke(button, null);
                 }
             }
         };
-        ((Control)(object)button).MouseHover += delegate
+        button.MouseHover += delegate
         {
             MouseEventHandler mouseEventHandler = hoverHandler;
             if (mouseEventHandler != null)
             {
-                mouseEventHandler.Invoke((object)button, null);
+                mouseEventHandler.Invoke(button, null);
             }
             try
             {
@@ -297,7 +297,7 @@ public sealed class ThemedButton : UserControl
                 {
                     toolTip = new System.Windows.Forms.ToolTip();
                 }
-                toolTip.SetToolTip((Control)(object)button, ((Control)(object)button).Text);
+                toolTip.SetToolTip(button, button.Text);
                 toolTip.ShowAlways = true;
                 toolTip.Active = true;
             }
@@ -308,7 +308,7 @@ public sealed class ThemedButton : UserControl
         AutoScaleDimensions = new SizeF(6f, 13f);
         AutoScaleMode = AutoScaleMode.Font;
         BackColor = Color.Transparent;
-        Controls.Add((Control)(object)button);
+        Controls.Add(button);
         Name = StringTable.aip(679455101);
         Size = new Size(200, 45);
         ResumeLayout(false);

@@ -31,13 +31,13 @@ internal sealed class WindowPosNative
     /// HwndTop and HwndDefault both hold zero. HwndBottom is 1, HwndTopMost is -1 and HwndNoTopMost
     /// is -2.
     /// </summary>
-    public static HandleRef HwndTop = new HandleRef((object)null, IntPtr.Zero);
+    public static HandleRef HwndTop = new HandleRef(null, IntPtr.Zero);
 
-    public static HandleRef HwndBottom = new HandleRef((object)null, (IntPtr)1);
+    public static HandleRef HwndBottom = new HandleRef(null, (IntPtr)1);
 
-    public static HandleRef HwndTopMost = new HandleRef((object)null, (IntPtr)(-1));
+    public static HandleRef HwndTopMost = new HandleRef(null, (IntPtr)(-1));
 
-    public static HandleRef HwndNoTopMost = new HandleRef((object)null, (IntPtr)(-2));
+    public static HandleRef HwndNoTopMost = new HandleRef(null, (IntPtr)(-2));
 
-    public static HandleRef HwndDefault = new HandleRef((object)null, IntPtr.Zero);
+    public static HandleRef HwndDefault = new HandleRef(null, IntPtr.Zero);
 }

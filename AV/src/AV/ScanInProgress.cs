@@ -352,7 +352,7 @@ namespace AV
                 baseFormScanInprogress.SetScanLabelHandlers(false);
                 // When the request comes from the client host, the main form is first brought out
                 // of its minimized state so the dialogs can be seen.
-                if (sender == (object)baseFormScanInprogress.GetClientHost())
+                if (sender == baseFormScanInprogress.GetClientHost())
                 {
                     baseFormScanInprogress.SetMinimizedState(false, true);
                 }
