@@ -65,7 +65,7 @@ namespace AV
 
 		private SettingsFileWatcher settingsWatcher;
 
-		private gu deviceWatcher;
+		private DriveArrivalWatcher deviceWatcher;
 
 		private ConfirmDialog2 confirmDialog;
 
@@ -75,7 +75,7 @@ namespace AV
 
 		private UpdateProgressForm updateProgressForm;
 
-		public p loadingForm;
+		public LoadingForm loadingForm;
 
 		public static float dpiScale = 1f;
 
@@ -392,15 +392,15 @@ namespace AV
 			{
 				startupArgs = e;
 			}
-			loadingForm = new p(null, this, haveLogs: true, goToFirstLog: false)
+			loadingForm = new LoadingForm(null, this, haveLogs: true, goToFirstLog: false)
 			{
 				Owner = this,
 				TopMost = true,
 				StartPosition = FormStartPosition.CenterParent
 			};
 			settingsWatcher = new SettingsFileWatcher(this, ProcessCommand, true);
-			deviceWatcher = new gu(this);
-			deviceWatcher.dhl(new hk(GetClientHost().OnDriveInserted));
+			deviceWatcher = new DriveArrivalWatcher(this);
+			deviceWatcher.AddDriveArrivedHandler(new DriveArrivedHandler(GetClientHost().OnDriveInserted));
 			// updateAvailable is computed only here and is readonly. It stays false unless a
 			// forced or push update is configured.
 			if (Global.ForceUpdate || Global.PushUpdate)
@@ -2037,7 +2037,7 @@ namespace AV
 			base.WndProc(ref m);
 			if (deviceWatcher != null)
 			{
-				deviceWatcher.dhx(ref m);
+				deviceWatcher.HandleDeviceChange(ref m);
 			}
 		}
 

@@ -5,7 +5,7 @@ using AV;
 /// Borderless "please wait" form the main window keeps for loading its logs: a message and a
 /// marquee bar. haveLogs and goToFirstLog say what the owner asked it to load.
 /// </summary>
-public sealed class p : Form
+public sealed class LoadingForm : Form
 {
     private System.ComponentModel.IContainer components = null;
     private Label messageLabel;
@@ -14,7 +14,7 @@ public sealed class p : Form
     private readonly bool haveLogs;
     private readonly bool goToFirstLog;
 
-    public p(object unknown, BaseForm owner, bool haveLogs, bool goToFirstLog)
+    public LoadingForm(object unknown, BaseForm owner, bool haveLogs, bool goToFirstLog)
     {
         InitializeComponent();
         Icon = ImageResources.IconResource59();

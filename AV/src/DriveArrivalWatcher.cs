@@ -6,14 +6,14 @@ using AV;
 /// <summary>
 /// Called with the root of a drive that was just inserted (StatusEventArgs.message, "E:\").
 /// </summary>
-public delegate void hk(object sender, StatusEventArgs e);
+public delegate void DriveArrivedHandler(object sender, StatusEventArgs e);
 
 /// <summary>
 /// Watches the main window's messages for a new volume (WM_DEVICECHANGE with DBT_DEVICEARRIVAL
 /// and a DEV_BROADCAST_VOLUME) and tells each registered handler the root of every drive letter in
 /// its unit mask.
 /// </summary>
-public sealed class gu
+public sealed class DriveArrivalWatcher
 {
     private const int WmDeviceChange = 0x0219;
     private const int DbtDeviceArrival = 0x8000;
@@ -21,19 +21,19 @@ public sealed class gu
 
     private readonly BaseForm owner;
 
-    private hk handlers;
+    private DriveArrivedHandler handlers;
 
-    public gu(BaseForm owner)
+    public DriveArrivalWatcher(BaseForm owner)
     {
         this.owner = owner;
     }
 
-    public void dhl(hk handler)
+    public void AddDriveArrivedHandler(DriveArrivedHandler handler)
     {
         handlers += handler;
     }
 
-    public void dhx(ref Message m)
+    public void HandleDeviceChange(ref Message m)
     {
         if (m.Msg != WmDeviceChange || m.WParam.ToInt64() != DbtDeviceArrival || m.LParam == IntPtr.Zero)
         {
