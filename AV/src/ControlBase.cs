@@ -10,32 +10,32 @@ internal class ControlBase : Control
     private int second;
     private int third;
 
-    public int btx()
+    public int GetSecondValue()
     {
         return second;
     }
 
-    public void bty(int value)
+    public void SetSecondValue(int value)
     {
         second = value;
     }
 
-    public int btz()
+    public int GetFirstValue()
     {
         return first;
     }
 
-    public void bua(int value)
+    public void SetFirstValue(int value)
     {
         first = value;
     }
 
-    public int bud()
+    public int GetThirdValue()
     {
         return third;
     }
 
-    public void bue(int value)
+    public void SetThirdValue(int value)
     {
         third = value;
     }

@@ -80,25 +80,25 @@ internal sealed class FocusForwardingControl : ControlBase
 
 	public void SetInnerX(int value)
 	{
-		if (this.btz() != value)
+		if (this.GetFirstValue() != value)
 		{
-			this.bua(value);
+			this.SetFirstValue(value);
 		}
 	}
 
 	public void SetInnerY(int value)
 	{
-		if (this.btx() != value)
+		if (this.GetSecondValue() != value)
 		{
-			this.bty(value);
+			this.SetSecondValue(value);
 		}
 	}
 
 	public void SetInnerSize(int value)
 	{
-		if (this.bud() != value)
+		if (this.GetThirdValue() != value)
 		{
-			this.bue(value);
+			this.SetThirdValue(value);
 		}
 	}
 }

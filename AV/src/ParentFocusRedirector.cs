@@ -71,19 +71,19 @@ internal sealed class ParentFocusRedirector : ControlBase
 
     public void SetFirstCoordinate(int value)
     {
-        if (btz() != value)
-            bua(value);
+        if (GetFirstValue() != value)
+            SetFirstValue(value);
     }
 
     public void SetSecondCoordinate(int value)
     {
-        if (btx() != value)
-            bty(value);
+        if (GetSecondValue() != value)
+            SetSecondValue(value);
     }
 
     public void SetThirdCoordinate(int value)
     {
-        if (bud() != value)
-            bue(value);
+        if (GetThirdValue() != value)
+            SetThirdValue(value);
     }
 }
