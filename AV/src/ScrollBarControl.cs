@@ -337,37 +337,37 @@ using System.Drawing.Design;
         /// </summary>
         private void PerformTrackingStep(int height, int BarHeight, ScrollDirection direction, int amount)
         {
-            int trackableian = GetMaximum() - GetMinimum() - GetLargeChange();
-            int barTrackableiam = height - BarHeight;
-            int vala = (int)((float)barTrackableiam * (float)amount / maximum);
+            int scrollableRange = GetMaximum() - GetMinimum() - GetLargeChange();
+            int thumbTravel = height - BarHeight;
+            int pixelStep = (int)((float)thumbTravel * (float)amount / maximum);
 
-            if (trackableian <= 0 || barTrackableiam <= 0) return;
+            if (scrollableRange <= 0 || thumbTravel <= 0) return;
             switch (direction)
             {
                 case ScrollDirection.Up:
                     // At either end the thumb snaps to the edge and the value is set to that end.
                     // Otherwise SetValue recomputes thumbOffset from the new value, overriding the
                     // pixel step.
-                    if (thumbOffset - vala < 0)
+                    if (thumbOffset - pixelStep < 0)
                     {
                         thumbOffset = 0;
                         SetValue(GetMinimum());
                     }
                     else
                     {
-                        thumbOffset -= vala;
+                        thumbOffset -= pixelStep;
                         SetValue(GetValue() - amount);
                     }
                     break;
                 case ScrollDirection.Down:
-                    if (thumbOffset + vala > barTrackableiam)
+                    if (thumbOffset + pixelStep > thumbTravel)
                     {
-                        thumbOffset = (barTrackableiam);
+                        thumbOffset = (thumbTravel);
                         SetValue(GetMaximum() - GetLargeChange());
                     }
                     else
                     {
-                        thumbOffset += vala;
+                        thumbOffset += pixelStep;
                         SetValue(GetValue() + amount);
                     }
                     break;
@@ -403,8 +403,8 @@ using System.Drawing.Design;
             if (barHeight > height) barHeight = height;
             if (barHeight < 20) barHeight = 20;
             int orig_y = clickOffset;
-            int barTrackableiam = height - barHeight;
-            if (dragging && range > 0 && barTrackableiam > 0)
+            int thumbTravel = height - barHeight;
+            if (dragging && range > 0 && thumbTravel > 0)
             {
                 // The top is relative to the track, minus the grip point, so the thumb does not
                 // jump to the cursor.
@@ -414,10 +414,10 @@ using System.Drawing.Design;
                     thumbOffset = 0;
                     top = 0;
                 }
-                else if (top > barTrackableiam)
+                else if (top > thumbTravel)
                 {
-                    thumbOffset = barTrackableiam;
-                    top = barTrackableiam;
+                    thumbOffset = thumbTravel;
+                    top = thumbTravel;
                 }
                 else
                 {
@@ -425,7 +425,7 @@ using System.Drawing.Design;
                 }
                 // Maps thumb pixels back to a value in minimum..maximum-largeChange: 73 of 146 *
                 // (100-0-10) = 45. It writes currentValue directly, without going through SetValue.
-                float val = GetMinimum() + ((float)thumbOffset / (float)barTrackableiam) * (GetMaximum() - GetMinimum() - GetLargeChange());
+                float val = GetMinimum() + ((float)thumbOffset / (float)thumbTravel) * (GetMaximum() - GetMinimum() - GetLargeChange());
                 currentValue = (int)val;
                 // Processes queued window messages inside this mouse-move handler, so other
                 // handlers, including this one, can run before it returns.

@@ -66,15 +66,15 @@ internal sealed class SettingsFileWatcher : IDisposable
 	
 	public static void StartCleanup()
 	{			
-		new Thread(wingsOfLove) { IsBackground = true, }.Start();
+		new Thread(DeleteFlagFileInBackground) { IsBackground = true, }.Start();
 	}
 	
-	private static void wingsOfLove()
+	private static void DeleteFlagFileInBackground()
 	{
-		var lounge = DateTime.Now;
+		var startedAt = DateTime.Now;
 		// Deletion is retried every 200 ms and stops after 180 seconds, or sooner once the file is
 		// gone.
-		while (File.Exists(FlagFile) && Helper.Helper.TimeoutNotExpired(lounge, 180)) {
+		while (File.Exists(FlagFile) && Helper.Helper.TimeoutNotExpired(startedAt, 180)) {
 			try {
 				File.Delete(FlagFile);
 			} catch {
