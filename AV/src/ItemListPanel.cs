@@ -113,7 +113,7 @@ public sealed class ItemListPanel : UserControl
             return;
 
         // The list is cleared before the new rows arrive. Rows are added later, only from
-        // procescheck, and only for tasks that found files.
+        // AddTasksThatFoundFiles, and only for tasks that found files.
         itemList.Items.Clear();
         progressLabel.Text = string.Empty;
         backButton.Enabled = false;
@@ -187,35 +187,35 @@ public sealed class ItemListPanel : UserControl
         // worker.
         GLItem[] items = new[] { lockedFilesItem, backupItem, fileScanItem, deleteTempItem, importItem, collectFilesItem, registryScanItem, registryCleanupItem, tempCleanupItem, tempFileCleanupItem };
 
-        lockedFiles.AddProcessingHandler(Ga);
-        lockedFiles.AddProcessedHandler(Stat);
-        backup.AddProcessingHandler(Ga);
-        backup.AddProcessedHandler(Stat);
-        fileScan.AddProcessingHandler(Ga);
-        fileScan.AddProcessedHandler(Stat);
-        deleteTemp.AddProcessingHandler(Ga);
-        deleteTemp.AddProcessedHandler(Stat);
-        import.AddProcessingHandler(Ga);
-        import.AddProcessedHandler(Stat);
-        collectFiles.AddProcessingHandler(Ga);
-        collectFiles.AddProcessedHandler(Stat);
-        registryScan.AddProcessingHandler(Ga);
-        registryScan.AddProcessedHandler(Stat);
-        registryCleanup.AddProcessingHandler(Ga);
-        registryCleanup.AddProcessedHandler(Stat);
-        tempCleanup.AddProcessingHandler(Ga);
-        tempCleanup.AddProcessedHandler(Stat);
-        tempFileCleanup.AddProcessingHandler(Ga);
-        tempFileCleanup.AddProcessedHandler(Stat);
+        lockedFiles.AddProcessingHandler(OnTaskProcessing);
+        lockedFiles.AddProcessedHandler(OnTaskProcessed);
+        backup.AddProcessingHandler(OnTaskProcessing);
+        backup.AddProcessedHandler(OnTaskProcessed);
+        fileScan.AddProcessingHandler(OnTaskProcessing);
+        fileScan.AddProcessedHandler(OnTaskProcessed);
+        deleteTemp.AddProcessingHandler(OnTaskProcessing);
+        deleteTemp.AddProcessedHandler(OnTaskProcessed);
+        import.AddProcessingHandler(OnTaskProcessing);
+        import.AddProcessedHandler(OnTaskProcessed);
+        collectFiles.AddProcessingHandler(OnTaskProcessing);
+        collectFiles.AddProcessedHandler(OnTaskProcessed);
+        registryScan.AddProcessingHandler(OnTaskProcessing);
+        registryScan.AddProcessedHandler(OnTaskProcessed);
+        registryCleanup.AddProcessingHandler(OnTaskProcessing);
+        registryCleanup.AddProcessedHandler(OnTaskProcessed);
+        tempCleanup.AddProcessingHandler(OnTaskProcessing);
+        tempCleanup.AddProcessedHandler(OnTaskProcessed);
+        tempFileCleanup.AddProcessingHandler(OnTaskProcessing);
+        tempFileCleanup.AddProcessedHandler(OnTaskProcessed);
 
         // This runs while the list is still empty: 0 checked against 0 rows disables Remove,
         // Select All and Deselect All until the check finishes.
         UpdateButtons();
 
-        Action<GLItem[]> action = procescheck;
-        // procescheck runs on a thread-pool thread via the delegate's BeginInvoke. The callback
-        // closes the wait dialog on the UI thread and then calls EndInvoke, so an exception thrown
-        // inside procescheck resurfaces there, after the dialog is already closed.
+        Action<GLItem[]> action = AddTasksThatFoundFiles;
+        // AddTasksThatFoundFiles runs on a thread-pool thread via the delegate's BeginInvoke. The
+        // callback closes the wait dialog on the UI thread and then calls EndInvoke, so an exception
+        // thrown inside AddTasksThatFoundFiles resurfaces there, after the dialog is already closed.
         action.BeginInvoke(items, delegate (IAsyncResult asyncResult)
         {
             Invoke(new Action(delegate
@@ -244,7 +244,7 @@ public sealed class ItemListPanel : UserControl
     /// CanRevert and a FileCount above zero get a row. If none qualify, the list stays empty and
     /// the remove and deselect buttons stay disabled.
     /// </summary>
-    private void procescheck(GLItem[] foundApplications)
+    private void AddTasksThatFoundFiles(GLItem[] foundApplications)
     {
         try
         {
@@ -255,10 +255,10 @@ public sealed class ItemListPanel : UserControl
                 // The Tag was set to a CleanupTask in StartProcessing. A row whose Tag is anything
                 // else throws InvalidCastException here, and the finally block still re-enables
                 // the buttons.
-                CleanupTask rer = (CleanupTask)foundApplication.Tag;
+                CleanupTask task = (CleanupTask)foundApplication.Tag;
 
-                if (rer.CanRevert() && rer.FileCount() > 0)
-                    Invoke(new Action<GLItem>(InvokeRisk), foundApplication);
+                if (task.CanRevert() && task.FileCount() > 0)
+                    Invoke(new Action<GLItem>(AddRow), foundApplication);
             }
         }
         finally
@@ -282,9 +282,9 @@ public sealed class ItemListPanel : UserControl
 
     /// <summary>
     /// Called from task code off the UI thread. Invoke blocks the caller until the label is
-    /// updated, so progress text arrives in order. Ga does the same, for the other event.
+    /// updated, so progress text arrives in order. OnTaskProcessing does the same, for the other event.
     /// </summary>
-    private void Stat(string headertext, CleanupTask scan)
+    private void OnTaskProcessed(string headertext, CleanupTask scan)
     {
         Invoke(new TextSetter(RefreshProgress), headertext);
     }
@@ -294,7 +294,7 @@ public sealed class ItemListPanel : UserControl
         progressLabel.Text = headertext;
     }
 
-    private void Ga(string headertext, CleanupTask _)
+    private void OnTaskProcessing(string headertext, CleanupTask _)
     {
         Invoke(new TextSetter(RefreshProgress), headertext);
     }
@@ -346,11 +346,11 @@ public sealed class ItemListPanel : UserControl
         // Only checked rows are collected. An empty selection still starts the worker, which then
         // does nothing and goes straight to Completed.
         List<CleanupTask> newTag = new List<CleanupTask>();
-        foreach (GLItem satMacapp in itemList.Items)
+        foreach (GLItem row in itemList.Items)
         {
-            if (GlacialListExtensions.IsChecked(satMacapp))
+            if (GlacialListExtensions.IsChecked(row))
             {
-                newTag.Add(satMacapp.Tag as CleanupTask);
+                newTag.Add(row.Tag as CleanupTask);
             }
         }
 
@@ -425,12 +425,12 @@ public sealed class ItemListPanel : UserControl
     private void OnSelectAll(bool select)
     {
         bool changed = false;
-        foreach (GLItem satMacapp in itemList.Items)
+        foreach (GLItem row in itemList.Items)
         {
-            if (GlacialListExtensions.IsChecked(satMacapp) != select)
+            if (GlacialListExtensions.IsChecked(row) != select)
                 changed = true;
 
-            GlacialListExtensions.SetChecked(satMacapp, select);
+            GlacialListExtensions.SetChecked(row, select);
         }
 
         if (changed)
@@ -837,10 +837,10 @@ public sealed class ItemListPanel : UserControl
     }
 
     /// <summary>
-    /// Runs on the UI thread via Invoke from procescheck, adding one row for a task that found
-    /// files.
+    /// Runs on the UI thread via Invoke from AddTasksThatFoundFiles, adding one row for a task that
+    /// found files.
     /// </summary>
-    private void InvokeRisk(GLItem item)
+    private void AddRow(GLItem item)
     {
         itemList.Items.Add(item);
     }
