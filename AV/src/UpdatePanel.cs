@@ -344,7 +344,7 @@ public sealed class UpdatePanel : UserControl
         _btnActive = new ScanButton();
         _btnActivation = new ScanButton();
         _kbtn_activation = new ScanButton();
-        _menuCtrl = new ActionButtonControl();
+        _forceExitCtrl = new ActionButtonControl();
         _closeCtrl = new ActionButtonControl();
         _logoLayoutPanel = new GridLayoutPanel();
         _tbLogoLayoutPanel = new FlowPanel();
@@ -754,15 +754,15 @@ public sealed class UpdatePanel : UserControl
         _kbtn_activation.TabIndex = 229;
         _kbtn_activation.AddBtnClickHandler(new EventHandler(onClickActivation));
         // 
-        // _menuCtrl
+        // _forceExitCtrl
         // 
-        _menuCtrl.BackColor = Color.Transparent;
-        _menuCtrl.Cursor = Cursors.Hand;
-        _menuCtrl.Location = new Point(775, 0);
-        _menuCtrl.Name = StringTable.aip(679449431);
-        _menuCtrl.Size = new Size(30, 20);
-        _menuCtrl.TabIndex = 9;
-        _menuCtrl.AddBtnClickHandler(new EventHandler((sender, e) => headerForm.ForceExit()));
+        _forceExitCtrl.BackColor = Color.Transparent;
+        _forceExitCtrl.Cursor = Cursors.Hand;
+        _forceExitCtrl.Location = new Point(775, 0);
+        _forceExitCtrl.Name = StringTable.aip(679449431);
+        _forceExitCtrl.Size = new Size(30, 20);
+        _forceExitCtrl.TabIndex = 9;
+        _forceExitCtrl.AddBtnClickHandler(new EventHandler((sender, e) => headerForm.ForceExit()));
         // 
         // _closeCtrl
         // 
@@ -865,7 +865,7 @@ public sealed class UpdatePanel : UserControl
         Controls.Add(_lblCheck1);
         Controls.Add(_lblRecoverDeletedFilesMsg);
         Controls.Add(_lblKeepProtected);
-        Controls.Add(_menuCtrl);
+        Controls.Add(_forceExitCtrl);
         Controls.Add(_closeCtrl);
         DoubleBuffered = true;
         Name = StringTable.aip(679452074);
@@ -890,7 +890,7 @@ public sealed class UpdatePanel : UserControl
     #endregion
 
     private ActionButtonControl _closeCtrl;
-    private ActionButtonControl _menuCtrl;
+    private ActionButtonControl _forceExitCtrl;
     private KryptonWrapLabel _lblKeepProtected;
     private KryptonWrapLabel _lblRecoverDeletedFilesMsg;
     private KryptonWrapLabel _lblCheck1;
