@@ -313,7 +313,7 @@ namespace SavapiNET
             EngineReloadHandling = engineReloadHandling;
 
             #region datainit
-            GlobalInitProperties globalGoddamnInitNative = new GlobalInitProperties
+            GlobalInitProperties nativeInitProperties = new GlobalInitProperties
             {
                 ProgramType = globalInitProps.ProductId,
                 ApiMajorVersion = globalInitProps.ApiMajorVersion,
@@ -353,7 +353,7 @@ namespace SavapiNET
 
             // The engine must be initialized before the cloud and on-access subsystems, which
             // depend on it.
-            Savapi.CheckResult(NativeMethods.SAVAPI_initialize(ref globalGoddamnInitNative));
+            Savapi.CheckResult(NativeMethods.SAVAPI_initialize(ref nativeInitProperties));
             Scanner.CreateSyncStrctures();
             if (protectionCloud == ProtectionCloud.Enabled)
             {
@@ -469,10 +469,10 @@ namespace SavapiNET
             {
                 reloadHelper.MoveEngineFiles();
                 // Cloned so the stored properties keep the original paths for the next reload.
-                SavapiGlobalInitProperties springInits = globalInitProperties.Clone();
-                springInits.EngineDirectoryPath = reloadHelper.MovedDirectory;
-                springInits.VdfsDirectoryPath = reloadHelper.MovedDirectory;
-                reloadStatus = ReloadEngine(springInits);
+                SavapiGlobalInitProperties movedInitProperties = globalInitProperties.Clone();
+                movedInitProperties.EngineDirectoryPath = reloadHelper.MovedDirectory;
+                movedInitProperties.VdfsDirectoryPath = reloadHelper.MovedDirectory;
+                reloadStatus = ReloadEngine(movedInitProperties);
             }
             // Scanners are notified under the global mutex so no scan runs while they release or
             // reinitialize.
@@ -495,7 +495,7 @@ namespace SavapiNET
         public static Status ReloadEngine(SavapiGlobalInitProperties globalInitProps)
         {
             // API version is sent as 0 here, unlike in Initialize.
-            GlobalInitProperties globalGoddamnInitNative = new GlobalInitProperties
+            GlobalInitProperties nativeInitProperties = new GlobalInitProperties
             {
                 ProgramType = globalInitProps.ProductId,
                 ApiMajorVersion = 0,
@@ -505,7 +505,7 @@ namespace SavapiNET
                 KeyFileName = globalInitProps.KeyFileName
             };
 
-            Status status = NativeMethods.SAVAPI_reload_engine_ex(ref globalGoddamnInitNative);
+            Status status = NativeMethods.SAVAPI_reload_engine_ex(ref nativeInitProperties);
 
             return status;
         }
