@@ -9,10 +9,10 @@ using AV;
 
 public sealed class MessageForm : Form
 {
-   private BaseForm mw;
+   private BaseForm ownerForm;
    private IContainer components;
-   private ScanButton krypC;
-   private KryptonWrapLabel lbConText;
+   private ScanButton okButton;
+   private KryptonWrapLabel messageLabel;
 
    public MessageForm(string s, BaseForm f)
    {
@@ -27,36 +27,36 @@ public sealed class MessageForm : Form
       StartPosition = FormStartPosition.CenterParent;
 
       // Without this handler the OK button would not close the borderless form.
-      krypC.AddBtnClickHandler(new EventHandler(KrypClick));
+      okButton.AddBtnClickHandler(new EventHandler(OnOkClick));
 
       StringResources.SetCulture(new CultureInfo(Helper.Helper.MyCultureInfo()));
 
-      Local();
+      ApplyTextColor();
 
-      krypC.Text = StringResources.LocalizedText046();
+      okButton.Text = StringResources.LocalizedText046();
       // An empty or null message falls back to a localized default text.
       if (string.IsNullOrEmpty(s))
       {
-         lbConText.Text = StringResources.LocalizedText012();
+         messageLabel.Text = StringResources.LocalizedText012();
          return;
       }
 
-      lbConText.Text = s;
+      messageLabel.Text = s;
    }
 
-   private void KrypClick(object sender, EventArgs e)
+   private void OnOkClick(object sender, EventArgs e)
    {
       Close();
    }
 
    public BaseForm GetOwner()
    {
-      return mw;
+      return ownerForm;
    }
 
    public void SetOwner(BaseForm f)
    {
-      mw = f;
+      ownerForm = f;
    }
 
    protected override CreateParams CreateParams
@@ -71,9 +71,9 @@ public sealed class MessageForm : Form
       }
    }
 
-   private void Local()
+   private void ApplyTextColor()
    {
-      lbConText.StateCommon.TextColor = ThemeColors.BackgroundWhite;
+      messageLabel.StateCommon.TextColor = ThemeColors.BackgroundWhite;
    }
 
    private void MsgBoxForm_Load(object sender, EventArgs e)
@@ -92,44 +92,44 @@ public sealed class MessageForm : Form
 
    private void InitializeComponent()
    {
-      this.krypC = new ScanButton();
-      this.lbConText = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
+      this.okButton = new ScanButton();
+      this.messageLabel = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
       this.SuspendLayout();
       // 
       // btnOk
       // 
-      this.krypC.SetTextColor(System.Drawing.Color.White);
-      this.krypC.SetDisabledTextColor(System.Drawing.Color.FromArgb(125, 141, 150));
-      this.krypC.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+      this.okButton.SetTextColor(System.Drawing.Color.White);
+      this.okButton.SetDisabledTextColor(System.Drawing.Color.FromArgb(125, 141, 150));
+      this.okButton.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
 
-      this.krypC.SetDisabledImage(ImageResources.BitmapResource117());
-      this.krypC.SetNormalImage(ImageResources.BitmapResource18());
-      this.krypC.SetPressedImage(ImageResources.BitmapResource19());
-      this.krypC.SetTrackingImage(ImageResources.BitmapResource20());
+      this.okButton.SetDisabledImage(ImageResources.BitmapResource117());
+      this.okButton.SetNormalImage(ImageResources.BitmapResource18());
+      this.okButton.SetPressedImage(ImageResources.BitmapResource19());
+      this.okButton.SetTrackingImage(ImageResources.BitmapResource20());
 
 
-      this.krypC.Location = new System.Drawing.Point(275, 110);
-      this.krypC.Name = "OkButton";
-      this.krypC.Size = new System.Drawing.Size(110, 25);
-      this.krypC.TabIndex = 12;
+      this.okButton.Location = new System.Drawing.Point(275, 110);
+      this.okButton.Name = "OkButton";
+      this.okButton.Size = new System.Drawing.Size(110, 25);
+      this.okButton.TabIndex = 12;
       // 
       // msgFormTextLabel
       // 
 
-      this.lbConText.AutoEllipsis = true;
-      this.lbConText.AutoSize = false;
+      this.messageLabel.AutoEllipsis = true;
+      this.messageLabel.AutoSize = false;
 
-      this.lbConText.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-      this.lbConText.ForeColor = System.Drawing.Color.Black;
-      this.lbConText.Location = new System.Drawing.Point(25, 48);
-      this.lbConText.Name = "msgFormTextLabel";
-      this.lbConText.Size = new System.Drawing.Size(350, 54);
-      this.lbConText.StateCommon.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
-      this.lbConText.StateCommon.TextColor = System.Drawing.Color.Black;
-      this.lbConText.Text = "Warning: This will destroy all the files with same virus collected previously.\r\n\r\n" +
+      this.messageLabel.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+      this.messageLabel.ForeColor = System.Drawing.Color.Black;
+      this.messageLabel.Location = new System.Drawing.Point(25, 48);
+      this.messageLabel.Name = "msgFormTextLabel";
+      this.messageLabel.Size = new System.Drawing.Size(350, 54);
+      this.messageLabel.StateCommon.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+      this.messageLabel.StateCommon.TextColor = System.Drawing.Color.Black;
+      this.messageLabel.Text = "Warning: This will destroy all the files with same virus collected previously.\r\n\r\n" +
                                   "Continue?";
 
-      this.lbConText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      this.messageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
       // 
       // MsgBoxForm
@@ -143,8 +143,8 @@ public sealed class MessageForm : Form
 
       this.ClientSize = new System.Drawing.Size(400, 150);
 
-      this.Controls.Add(this.lbConText);
-      this.Controls.Add(this.krypC);
+      this.Controls.Add(this.messageLabel);
+      this.Controls.Add(this.okButton);
 
       this.DoubleBuffered = true;
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
