@@ -19,7 +19,7 @@ public static class ProductInfo
     /// <summary>
     /// True when the last update check, saved before the previous exit, found a newer version.
     /// </summary>
-    public static bool ww()
+    public static bool IsUpdateAvailable()
     {
         return Bootstrapper.GetUpdateAvailable();
     }
@@ -28,7 +28,7 @@ public static class ProductInfo
     /// Starts this program again with the given arguments to run the update, in a visible or a
     /// hidden window.
     /// </summary>
-    public static void wx(string text, bool isVisible)
+    public static void RestartForUpdate(string text, bool isVisible)
     {
         Process.Start(new ProcessStartInfo(Application.ExecutablePath, text)
         {

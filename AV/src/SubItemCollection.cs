@@ -140,7 +140,7 @@ public sealed class SubItemCollection : CollectionBase
 		// Forwards each sub-item's own changes, with the sub-item as sender.
 		glSubItem.ChangedEvent += delegate(object sender, ListViewCellEventArgs args)
 		{
-			AV.ListView.GlacialList.eei(StringTable.aip(679447197));
+			AV.ListView.GlacialList.debug(StringTable.aip(679447197));
 			if (this.changedHandler != null)
 			{
 				this.changedHandler(sender, args);

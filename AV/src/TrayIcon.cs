@@ -686,7 +686,7 @@ sealed class TrayIcon : IDisposable
 
             if (GetMainForm().GetPopSettings() != null)
             {
-                GetMainForm().GetPopSettings().epo(false);
+                GetMainForm().GetPopSettings().ShowProtectionState(false);
             }
         }
     }
@@ -702,7 +702,7 @@ sealed class TrayIcon : IDisposable
             SetProtectionState(Global.Settings.ApEnabled);
 
             GetMainForm()?.OverviewPanel.RefreshStatus();
-            GetMainForm()?.GetPopSettings()?.epo(true);
+            GetMainForm()?.GetPopSettings()?.ShowProtectionState(true);
         }
     }
 

@@ -282,7 +282,7 @@ public sealed class UpdatePanel : UserControl
 
                 // A false result from the push dialog replaces the task description with a failure
                 // text.
-                if (!headerForm.ShowPushUpdateDialog(ProductInfo.ww(), Helper.Global.ForceUpdate))
+                if (!headerForm.ShowPushUpdateDialog(ProductInfo.IsUpdateAvailable(), Helper.Global.ForceUpdate))
                 {
                     _lblAnalyzeDescription.Text = StringResources.LocalizedText151();
                 }

@@ -405,7 +405,7 @@ namespace AV
 			// forced or push update is configured.
 			if (Global.ForceUpdate || Global.PushUpdate)
 			{
-				updateAvailable = ProductInfo.ww();
+				updateAvailable = ProductInfo.IsUpdateAvailable();
 			}
 			// isInitialized stays false until the first SetMinimizedState completes, which forces
 			// the first show to fade in.
@@ -1660,7 +1660,7 @@ namespace AV
 				return false;
 			}
 			forceClose = true;
-			ProductInfo.wx(StringTable.aip(679453653), isVisible: true);
+			ProductInfo.RestartForUpdate(StringTable.aip(679453653), isVisible: true);
 			Helper.Helper.LastPushUpdateTime = DateTime.MinValue;
 			Close();
 			return true;

@@ -75,7 +75,7 @@ namespace AV
         /// <summary>
         /// Shows a protection state switched elsewhere (the tray menu); it is already saved.
         /// </summary>
-        public void epo(bool value)
+        public void ShowProtectionState(bool value)
         {
             protectionCheckBox.Checked = value;
         }
