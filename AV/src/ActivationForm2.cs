@@ -426,7 +426,7 @@ public sealed partial class ActivationForm2 : Form
             var cp = base.CreateParams;
             // Adds WS_EX_COMPOSITED so the form and its child controls are painted together,
             // double-buffered, which reduces flicker on the borderless, image-backed form.
-            cp.ExStyle = cp.ExStyle | 0x02000000;
+            cp.ExStyle = cp.ExStyle | BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

@@ -31,7 +31,7 @@ public sealed class CleanProgressForm : Form
         get
         {
             CreateParams cp = base.CreateParams;
-            cp.ExStyle |= 0x02000000;
+            cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

@@ -54,7 +54,7 @@ public sealed class ConfirmationDialog : Form
       CreateParams cp = base.CreateParams;
       // 0x02000000 is WS_EX_COMPOSITED, which paints the form and its children together in one
       // buffered pass and reduces flicker over the stretched background image.
-      cp.ExStyle |= 0x02000000;
+      cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
       return cp;
     }
   }

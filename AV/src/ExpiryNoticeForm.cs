@@ -78,7 +78,7 @@ public sealed class ExpiryNoticeForm : Form
         get
         {
             var cp = base.CreateParams;
-            cp.ExStyle |= 0x02000000;
+            cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

@@ -57,7 +57,7 @@ public sealed class ExtensionsForm : Form
         {
             // Activate double buffering at the form level.  All child controls will be double buffered as well.
             CreateParams cp = base.CreateParams;
-            cp.ExStyle |= 0x02000000;  // Turn on WS_EX_COMPOSITED
+            cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
 
             return cp;
         }

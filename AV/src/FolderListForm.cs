@@ -62,7 +62,7 @@ public sealed class FolderListForm : Form {
             CreateParams createParams = base.CreateParams;
             // 0x02000000 is WS_EX_COMPOSITED. It paints the window and its children bottom-to-top
             // with double buffering, which keeps the stretched background from flickering.
-            createParams.ExStyle |=  33554432;
+            createParams.ExStyle |= BaseForm.NativeWindowMethods.WsExComposited;
             return createParams;
         }
     }

@@ -84,7 +84,7 @@ public sealed class HistoryCleanupForm : Form
             CreateParams cp = base.CreateParams;
             // Adds WS_EX_COMPOSITED so the whole window paints bottom-up in one buffered pass,
             // which limits flicker on the stretched background image behind the borderless layout.
-            cp.ExStyle |= 0x02000000;
+            cp.ExStyle |= BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

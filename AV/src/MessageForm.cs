@@ -66,7 +66,7 @@ public sealed class MessageForm : Form
          CreateParams cp = base.CreateParams;
          // WS_EX_COMPOSITED makes the window paint its child controls double-buffered, which
          // reduces flicker over the background image.
-         cp.ExStyle |= 0x02000000;
+         cp.ExStyle |= BaseForm.NativeWindowMethods.WsExComposited;
          return cp;
       }
    }

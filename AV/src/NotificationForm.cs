@@ -104,7 +104,7 @@ public sealed class NotificationForm : Form
             createParams = base.CreateParams;
             // WS_EX_COMPOSITED paints the window and its children bottom-up in one pass, reducing
             // flicker on the borderless, image-backed form.
-            createParams.ExStyle |= 0x02000000;
+            createParams.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
             return createParams;
         }
     }

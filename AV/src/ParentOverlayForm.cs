@@ -39,7 +39,7 @@ public sealed class ParentOverlayForm : Form
         get
         {
             CreateParams cp = base.CreateParams;
-            cp.ExStyle |= 0x02000000;
+            cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

@@ -65,7 +65,7 @@ public sealed class QuarantineSettingsForm : Form
             var cp = base.CreateParams;
             // 0x02000000 is WS_EX_COMPOSITED, which double-buffers the whole window including
             // child controls, reducing flicker on the stretched background.
-            cp.ExStyle |= 0x02000000;
+            cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

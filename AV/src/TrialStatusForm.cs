@@ -89,7 +89,7 @@ public sealed class TrialStatusForm : Form
 			CreateParams createParams = base.CreateParams;
 			// 0x02000000 is WS_EX_COMPOSITED, which paints the form and all child controls
 			// off-screen together to cut flicker over the stretched background image.
-			createParams.ExStyle |= 33554432;
+			createParams.ExStyle |= BaseForm.NativeWindowMethods.WsExComposited;
 			return createParams;
 		}
 	}

@@ -67,7 +67,7 @@ public sealed class UpdateDialog : Form
 			var cp = base.CreateParams;
 			// WS_EX_COMPOSITED paints the form and its children in one pass, reducing flicker
 			// while labels and the bar change often.
-			cp.ExStyle |= 0x02000000; // WS_EX_COMPOSITED
+			cp.ExStyle |= AV.BaseForm.NativeWindowMethods.WsExComposited;
 			return cp;
 		}
 	}

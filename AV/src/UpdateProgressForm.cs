@@ -93,7 +93,7 @@ public sealed class UpdateProgressForm : Form
             var cp = base.CreateParams;
             // Composited drawing paints the whole form in one pass, which keeps the labels from
             // flickering over the stretched background image.
-            cp.ExStyle = cp.ExStyle | 0x02000000; // WS_EX_COMPOSITED
+            cp.ExStyle = cp.ExStyle | BaseForm.NativeWindowMethods.WsExComposited;
             return cp;
         }
     }

@@ -128,7 +128,7 @@ public sealed class QuarantineAlertForm : Form
             // 33554432 is 0x02000000, WS_EX_COMPOSITED: Windows paints the form and all child
             // controls bottom-up in one double-buffered pass, so the many overlapping labels over
             // the background image redraw without flicker.
-            createParams.ExStyle = createParams.ExStyle | 33554432;
+            createParams.ExStyle = createParams.ExStyle | AV.BaseForm.NativeWindowMethods.WsExComposited;
             return createParams;
         }
     }

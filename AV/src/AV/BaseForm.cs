@@ -156,7 +156,7 @@ namespace AV
 			Logger.AppendLine(StringTable.aip(679453090), StringTable.aip(679453080));
 			InitializeComponent();
 			int exStyle = NativeWindowMethods.GetWindowLong(base.Handle, NativeWindowMethods.GwlExStyle);
-			exStyle |= NativeWindowMethods.WsExNoActivate;
+			exStyle |= NativeWindowMethods.WsExComposited;
 			NativeWindowMethods.SetWindowLong(base.Handle, NativeWindowMethods.GwlExStyle, exStyle);
 			StartExitListener();
 			ShowInTaskbar = true;
@@ -2586,7 +2586,7 @@ namespace AV
 		{
 			internal static readonly int GwlExStyle = -20;
 
-			internal static readonly int WsExNoActivate = 33554432;
+			internal static readonly int WsExComposited = 33554432;
 
 			[DllImport("user32", EntryPoint = "GetWindowLong")]
 			internal static extern int GetWindowLong(IntPtr hWnd, int nIndex);

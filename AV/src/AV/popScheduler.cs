@@ -154,7 +154,7 @@ namespace AV
                 CreateParams handleParam = base.CreateParams;
                 // WS_EX_COMPOSITED paints the whole window with double buffering to cut flicker on
                 // the borderless, image-backed form.
-                handleParam.ExStyle |= 0x02000000;   // WS_EX_COMPOSITED
+                handleParam.ExStyle |= BaseForm.NativeWindowMethods.WsExComposited;
                 return handleParam;
             }
         }

@@ -85,7 +85,7 @@ namespace AV
             get
             {
                 CreateParams cp = base.CreateParams;
-                cp.ExStyle |= 0x02000000;
+                cp.ExStyle |= BaseForm.NativeWindowMethods.WsExComposited;
                 return cp;
             }
         }
