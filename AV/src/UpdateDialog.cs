@@ -89,7 +89,7 @@ public sealed class UpdateDialog : Form
 	    // pinned on top.
 	    TopMost = true;
 	    // ReSharper disable once UnusedVariable
-	    var task = Task.Factory.StartNew(this.Update);
+	    var task = Task.Factory.StartNew(this.RunUpdate);
 	    TopMost = false;
 	    this.BringToFront();
 	}
@@ -352,7 +352,7 @@ public sealed class UpdateDialog : Form
 
 	#region Updates
 
-	private int Update()
+	private int RunUpdate()
 	{
 		updater = new Updater();
 		updater.ErrorExpired += Helper.Helper.LicenseErrorExpired;
