@@ -38,7 +38,7 @@ namespace Helper
         {
             if( forceFullScan ) {
                 ScanType = new ScanType( ScanTypes.Full );
-                Arguments = "/shedule " + Guid.Empty;
+                Arguments = ScheduledTasks.CONST_TASK_SCAN_ARGS + Guid.Empty;
             }
         }
 

@@ -60,7 +60,7 @@ public sealed class FileWiper {
       Byte[] dummyData = new Byte[512];
 
       // Create random data generator
-      RNGCryptoServiceProvider douglas = new RNGCryptoServiceProvider();
+      RNGCryptoServiceProvider random = new RNGCryptoServiceProvider();
 
       // Open file for writing
       using(FileStream inputStream = new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) {
@@ -81,7 +81,7 @@ public sealed class FileWiper {
             OnSecureDeleteProgress((int)(j + 1), (int)cycleCount);
 
             // Fill buffer with random data and write to file.
-            douglas.GetBytes(dummyData);
+            random.GetBytes(dummyData);
             // Fresh random bytes for every block and pass, so no block repeats another's content.
             inputStream.Write(dummyData, 0, dummyData.Length);
           }//FOR

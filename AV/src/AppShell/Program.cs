@@ -206,7 +206,7 @@ namespace AppShell
                 }
                 finally
                 {
-                    ((IDisposable)taskService)?.Dispose();
+                    taskService?.Dispose();
                 }
             }
 
@@ -595,7 +595,7 @@ namespace AppShell
                 }
                 finally
                 {
-                    ((IDisposable)mutex).Dispose();
+                    mutex.Dispose();
                 }
             }
         }
@@ -736,7 +736,7 @@ namespace AppShell
 
             try
             {
-                var takScheduler = $"{Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "TaskScheduler.exe")}";
+                var takScheduler = $"{Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), MyStrings.s_TASK_MENU)}";
                 if (!File.Exists(takScheduler))
                 {
                     throw new ArgumentException("Scheduler not found" + takScheduler);
@@ -746,7 +746,7 @@ namespace AppShell
                 {
                     FileName = takScheduler,
                     UseShellExecute = true,
-                    Verb = "runas",
+                    Verb = MyStrings.s_RUN_AS,
                     Arguments = arguments,
                 };
 
@@ -775,7 +775,7 @@ namespace AppShell
                     Logger.AppendLine("(411)" + e.StackTrace, string.Empty, false);
                 }
             }
-            finally { ((IDisposable)p)?.Dispose(); }
+            finally { p?.Dispose(); }
 
             return false;
         }
