@@ -760,7 +760,8 @@ namespace AV
         {
             ProcessStartInfo startInfo =
                 new ProcessStartInfo(
-                    Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringTable.Get(679424319)))
+                    Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringTable.Get(679424319)),
+                    "\"" + command + "\"")
                     {UseShellExecute = true};
                     
 
